@@ -1,0 +1,285 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+using Obnedor.Model;
+using Obnedor.Model.CFG;
+using Obnedor.Controlflow;
+
+namespace Obnedor.Analysis
+{
+    class DFGConstruct
+    {
+        #region connect
+        /// <summary>
+        /// Sequential composition: g1's end node and g2's start node are dropped. Every predecessor
+        /// of g1's end and every successor of g2's start are collected into one list.
+        /// </summary>
+        public DFGGraph connect(DFGGraph g1, DFGGraph g2)
+        {
+            DFGGraph new_graph = new DFGGraph();
+
+            foreach (string v in g1.get_Vars())
+            {
+                if (!new_graph.get_Vars().Contains(v))
+                {
+                    new_graph.get_Vars().Add(v);
+                }
+            }
+
+            foreach (string v in g2.get_Vars())
+            {
+                if (!new_graph.get_Vars().Contains(v))
+                {
+                    new_graph.get_Vars().Add(v);
+                }
+            }
+
+            foreach (CFGElement n in g1.get_Nodes())
+            {
+                new_graph.get_Nodes().Add(n);
+            }
+
+            foreach (CFGElement n in g2.get_Nodes())
+            {
+                new_graph.get_Nodes().Add(n);
+            }
+
+            // Nodes are added without deduplication, so a node shared by both graphs would appear
+            // twice.
+            new_graph.get_Nodes().Remove(g1.end_node);
+            new_graph.get_Nodes().Remove(g2.start_node);
+
+            List<CFGElement> Cross_over = new List<CFGElement>();
+
+            foreach (List<CFGElement> edge in g1.get_Edges())
+            {
+                if (edge[1] != g1.end_node)
+                {
+                    new_graph.get_Edges().Add(edge);
+                }
+                else
+                {
+                    CFGElement n = edge[0];
+                    Cross_over.Add(n);
+                }
+            }
+
+            foreach (List<CFGElement> edge in g2.get_Edges())
+            {
+                if (edge[0] != g2.start_node)
+                {
+                    new_graph.get_Edges().Add(edge);
+                }
+                else
+                {
+                    CFGElement n = edge[1];
+                    Cross_over.Add(n);
+                }
+            }
+
+            // This list is added as a single edge even though it can hold more or fewer than two
+            // nodes, unlike the two-element edges elsewhere.
+            new_graph.get_Edges().Add(Cross_over);
+
+            new_graph.start_node = g1.start_node;
+
+            new_graph.end_node = g2.end_node;
+
+            // Use and def maps are concatenated, not merged, so the same node key can appear in
+            // several dictionaries.
+            foreach (Dictionary<CFGElement, List<string>> u in g1.get_use())
+            {
+                new_graph.get_use().Add(u);
+            }
+
+            foreach (Dictionary<CFGElement, List<string>> u in g2.get_use())
+            {
+                new_graph.get_use().Add(u);
+            }
+
+            foreach (Dictionary<CFGElement, List<string>> d in g1.get_def())
+            {
+                new_graph.get_def().Add(d);
+            }
+
+            foreach (Dictionary<CFGElement, List<string>> d in g2.get_def())
+            {
+                new_graph.get_def().Add(d);
+            }
+
+            return new_graph;
+        }
+        #endregion
+
+        #region merge
+        /// <summary>
+        /// Folds g2 into g1 keeping g1's start but g2's end, and drops g2's boundary nodes and
+        /// every edge touching them.
+        /// </summary>
+        public DFGGraph merge(DFGGraph g1, DFGGraph g2)
+        {
+            DFGGraph new_graph = new DFGGraph();
+
+            foreach (string v in g1.get_Vars())
+            {
+                if (!new_graph.get_Vars().Contains(v))
+                {
+                    new_graph.get_Vars().Add(v);
+                }
+            }
+
+            foreach (string v in g2.get_Vars())
+            {
+                if (!new_graph.get_Vars().Contains(v))
+                {
+                    new_graph.get_Vars().Add(v);
+                }
+            }
+
+            foreach (CFGElement n in g1.get_Nodes())
+            {
+                new_graph.get_Nodes().Add(n);
+            }
+
+            foreach (CFGElement n in g2.get_Nodes())
+            {
+                new_graph.get_Nodes().Add(n);
+            }
+
+            new_graph.get_Nodes().Remove(g2.end_node);
+            new_graph.get_Nodes().Remove(g2.start_node);
+
+            foreach (List<CFGElement> edge in g1.get_Edges())
+            {
+                new_graph.get_Edges().Add(edge);
+            }
+            foreach (List<CFGElement> edge in g2.get_Edges())
+            {
+                // An edge that leaves g2's start or enters g2's end is dropped here, not
+                // reconnected to g1.
+                if (edge[0] != g2.start_node && edge[1] != g2.end_node)
+                {
+                    new_graph.get_Edges().Add(edge);
+                }
+            }
+
+            new_graph.start_node = g1.start_node;
+
+            new_graph.end_node = g2.end_node;
+
+            foreach (Dictionary<CFGElement, List<string>> u in g1.get_use())
+            {
+                new_graph.get_use().Add(u);
+            }
+
+            foreach (Dictionary<CFGElement, List<string>> u in g2.get_use())
+            {
+                new_graph.get_use().Add(u);
+            }
+
+            foreach (Dictionary<CFGElement, List<string>> d in g1.get_def())
+            {
+                new_graph.get_def().Add(d);
+            }
+
+            foreach (Dictionary<CFGElement, List<string>> d in g2.get_def())
+            {
+                new_graph.get_def().Add(d);
+            }
+
+            return new_graph;
+        }
+        #endregion
+
+        #region AddNewStart
+        /// <summary>
+        /// Mutates and returns the given graph: nnew becomes the start, with an edge to the old
+        /// start.
+        /// </summary>
+        public DFGGraph AddNewStart(DFGGraph g, CFGElement nnew)
+        {
+            g.get_Nodes().Add(nnew);
+            List<CFGElement> newedge = new List<CFGElement> ();
+            newedge.Add(nnew);
+            newedge.Add(g.start_node);
+            g.get_Edges().Add(newedge);
+            g.start_node = nnew;
+            return g;
+        }
+        #endregion
+
+        #region Simple DFGGraph
+        /// <summary>
+        /// Builds start -&gt; n1 -&gt; end, where n1 defines s2 and uses s1.
+        /// </summary>
+        public DFGGraph SimpleDFG(List<string> s1, string s2, CFGElement n1)
+        {
+            DFGGraph new_graph = new DFGGraph();
+            foreach (string v in s1)
+            {
+                new_graph.get_Vars().Add(v);
+            }
+            new_graph.get_Vars().Add(s2);
+
+            List<CFGElement> e1 = new List<CFGElement>();
+            List<CFGElement> e2 = new List<CFGElement>();
+            // A fresh graph has null start and end nodes, so these edges hold nulls at both ends.
+            e1.Add(new_graph.start_node);
+            e1.Add(n1);
+            e2.Add(n1);
+            e2.Add(new_graph.end_node);
+
+            new_graph.get_Edges().Add(e1);
+            new_graph.get_Edges().Add(e2);
+
+            List<string> a1 = new List<string>();
+            a1.Add(s2);
+            List<string> a2 = new List<string>();
+            foreach (string v in s1)
+            {
+                a2.Add(v);
+            }
+
+            Dictionary<CFGElement, List<string>> def1 = new Dictionary<CFGElement, List<string>>();
+            // With both start and end null, these maps have a null key, and Dictionary.Add throws
+            // ArgumentNullException on a null key.
+            def1.Add(new_graph.start_node, null);
+            Dictionary<CFGElement, List<string>> def2 = new Dictionary<CFGElement, List<string>>();
+            def2.Add(new_graph.end_node, null);
+            Dictionary<CFGElement, List<string>> def3 = new Dictionary<CFGElement, List<string>>();
+            def3.Add(n1, a1);
+
+
+            new_graph.get_def().Add(def1);
+            new_graph.get_def().Add(def2);
+            new_graph.get_def().Add(def3);
+
+            Dictionary<CFGElement, List<string>> use1 = new Dictionary<CFGElement, List<string>>();
+            use1.Add(new_graph.start_node, null);
+            Dictionary<CFGElement, List<string>> use2 = new Dictionary<CFGElement, List<string>>();
+            use2.Add(new_graph.end_node, null);
+            Dictionary<CFGElement, List<string>> use3 = new Dictionary<CFGElement, List<string>>();
+            use3.Add(n1, a2);
+
+            new_graph.get_use().Add(use1);
+            new_graph.get_use().Add(use2);
+            new_graph.get_use().Add(use3);
+
+            return new_graph;
+        }
+        #endregion
+
+        public void ConstructDFG()
+        {
+        }
+
+        #region  process DFG
+        public void processDFG(ObneDorModel model)
+        {
+            ControlFlow conflow = new ControlFlow();
+            var cdic = conflow.controlFlowGraph;
+        }
+        #endregion
+    }
+}

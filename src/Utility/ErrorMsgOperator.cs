@@ -1,0 +1,9 @@
+namespace Obnedor.Utility
+{
+    /// <summary>
+    /// Holds no members.
+    /// </summary>
+    class ErrorMsgOperator
+    {
+    }
+}
