@@ -9,6 +9,7 @@ using System.Collections.Generic;
 using Antlr4.Runtime.Tree;
 using Antlr4.Runtime;
 using System.Xml;
+using Util = Obnedor.Model.Util;
 
 namespace Obnedor.Builder
 {
@@ -632,9 +633,9 @@ namespace Obnedor.Builder
         }
         public ExprElement Expr_timeContext(IParseTree Root, ObneDorModel tmp_model)
         {
-            // Any keyword other than "duration" is taken as Period. Index 2 holds the interval,
+            // Any keyword other than "duration" is taken as after. Index 2 holds the interval,
             // index 4 the unit and index 6 the condition.
-            TimeExprType tmp_type = Root.GetChild(0).GetText() == "duration" ? TimeExprType.Duration : TimeExprType.Period;
+            TimeExprType tmp_type = Root.GetChild(0).GetText() == "duration" ? TimeExprType.duration : TimeExprType.after;
             ExprElement tmp_Interval = ChangeToExpr(recursion(Root.GetChild(2), tmp_model));
             Util.ObneDorUnit tmp_unit;
             if (Root.GetChild(4).GetText() == "s")

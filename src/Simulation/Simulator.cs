@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using System.IO;
 using Obnedor.Model.Expression;
 using Obnedor.Settings;
+using CFG = Obnedor.Model.CFG;
 
 namespace Obnedor.Simulation
 {

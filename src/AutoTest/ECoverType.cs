@@ -1,0 +1,6 @@
+namespace Obnedor.AutoTest
+{
+    public enum ECoverType
+    {
+    }
+}

@@ -1,0 +1,52 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using Antlr4.Runtime;
+using AntlrGrammar.Antlr;
+using Obnedor.Model;
+
+namespace Obnedor
+{
+    public partial class Form1 : Form
+    {
+        /// <summary>
+        /// 建立模型得到的完整模型，各项分析都在它上面进行
+        /// </summary>
+        public static ObneDorModel CompleteModel;
+
+        /// <summary>
+        /// 读取表格得到的查表数据，建立模型时交给模型
+        /// </summary>
+        private DataSet tableSet;
+
+        public Form1()
+        {
+            InitializeComponent();
+        }
+
+        private void 建立模型ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                ObnedorParser parser = new ObnedorParser(new CommonTokenStream(new ObnedorLexer(new AntlrInputStream(textBox1.Text))));
+                Antlr4.Runtime.Tree.IParseTree tree = parser.compilationUnit();
+                if (parser.NumberOfSyntaxErrors > 0)
+                {
+                    throw new Exception("模型文本有 " + parser.NumberOfSyntaxErrors + " 处语法错误");
+                }
+                ObneDorModel model = ObneDorModel.BuildModel(tree);
+                if (tableSet != null)
+                {
+                    model.Add(tableSet);
+                }
+                model.InitVarRange();
+                CompleteModel = model;
+                MessageBox.Show("模型建立完成：数据项 " + model.DataDictionary.Count + " 个，模块 " + model.Modules.Count + " 个，模式 " + model.Modes.Count + " 个");
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Obnedor.Model.CFG
+{
+    /// <summary>
+    /// Empty statement.
+    /// </summary>
+    public class SkipStmt : CFGElement
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace Obnedor.Model.Expression
+{
+    public enum TimeExprType
+    {
+        duration, after
+    }
+}

@@ -1,0 +1,7 @@
+namespace Obnedor.Model.Util
+{
+    public enum ObneDorMetaType
+    {
+        _scalar, _matrix
+    }
+}

@@ -1,0 +1,7 @@
+namespace Obnedor.Model.Util
+{
+    public enum ObneDorUnit
+    {
+        second, miniSecond, period
+    }
+}
