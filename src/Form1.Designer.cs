@@ -26,6 +26,11 @@ namespace Obnedor
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.模型ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.建立模型ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.分析ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.动态仿真ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.设置ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.详细仿真记录ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.实验室模式ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.textBox1 = new System.Windows.Forms.TextBox();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.toolStripProgressBar2 = new System.Windows.Forms.ToolStripProgressBar();
@@ -36,7 +41,9 @@ namespace Obnedor
             // menuStrip1
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.模型ToolStripMenuItem});
+            this.模型ToolStripMenuItem,
+            this.分析ToolStripMenuItem,
+            this.设置ToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.Size = new System.Drawing.Size(900, 25);
@@ -54,6 +61,41 @@ namespace Obnedor
             this.建立模型ToolStripMenuItem.Name = "建立模型ToolStripMenuItem";
             this.建立模型ToolStripMenuItem.Text = "建立模型";
             this.建立模型ToolStripMenuItem.Click += new System.EventHandler(this.建立模型ToolStripMenuItem_Click);
+            // 
+            // 分析ToolStripMenuItem
+            // 
+            this.分析ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.动态仿真ToolStripMenuItem});
+            this.分析ToolStripMenuItem.Name = "分析ToolStripMenuItem";
+            this.分析ToolStripMenuItem.Text = "分析";
+            // 
+            // 动态仿真ToolStripMenuItem
+            // 
+            this.动态仿真ToolStripMenuItem.Name = "动态仿真ToolStripMenuItem";
+            this.动态仿真ToolStripMenuItem.Text = "动态仿真";
+            this.动态仿真ToolStripMenuItem.Click += new System.EventHandler(this.动态仿真ToolStripMenuItem_Click);
+            // 
+            // 设置ToolStripMenuItem
+            // 
+            this.设置ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.详细仿真记录ToolStripMenuItem,
+            this.实验室模式ToolStripMenuItem});
+            this.设置ToolStripMenuItem.Name = "设置ToolStripMenuItem";
+            this.设置ToolStripMenuItem.Text = "设置";
+            // 
+            // 详细仿真记录ToolStripMenuItem
+            // 
+            this.详细仿真记录ToolStripMenuItem.CheckOnClick = true;
+            this.详细仿真记录ToolStripMenuItem.Name = "详细仿真记录ToolStripMenuItem";
+            this.详细仿真记录ToolStripMenuItem.Text = "详细仿真记录";
+            this.详细仿真记录ToolStripMenuItem.CheckedChanged += new System.EventHandler(this.设置ToolStripMenuItem_CheckedChanged);
+            // 
+            // 实验室模式ToolStripMenuItem
+            // 
+            this.实验室模式ToolStripMenuItem.CheckOnClick = true;
+            this.实验室模式ToolStripMenuItem.Name = "实验室模式ToolStripMenuItem";
+            this.实验室模式ToolStripMenuItem.Text = "实验室模式";
+            this.实验室模式ToolStripMenuItem.CheckedChanged += new System.EventHandler(this.设置ToolStripMenuItem_CheckedChanged);
             // 
             // textBox1
             // 
@@ -97,6 +139,11 @@ namespace Obnedor
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem 模型ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 建立模型ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 分析ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 动态仿真ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 设置ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 详细仿真记录ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 实验室模式ToolStripMenuItem;
         private System.Windows.Forms.TextBox textBox1;
         private System.Windows.Forms.StatusStrip statusStrip1;
         public System.Windows.Forms.ToolStripProgressBar toolStripProgressBar2;

@@ -4,6 +4,8 @@ using System.Windows.Forms;
 using Antlr4.Runtime;
 using AntlrGrammar.Antlr;
 using Obnedor.Model;
+using Obnedor.Settings;
+using Obnedor.Simulation;
 
 namespace Obnedor
 {
@@ -22,6 +24,17 @@ namespace Obnedor
         public Form1()
         {
             InitializeComponent();
+            详细仿真记录ToolStripMenuItem.Checked = settings._outputDetailRecord;
+            实验室模式ToolStripMenuItem.Checked = settings.IsInLab;
+        }
+
+        /// <summary>
+        /// 设置菜单的勾选项即 settings 中对应的开关
+        /// </summary>
+        private void 设置ToolStripMenuItem_CheckedChanged(object sender, EventArgs e)
+        {
+            settings._outputDetailRecord = 详细仿真记录ToolStripMenuItem.Checked;
+            settings.IsInLab = 实验室模式ToolStripMenuItem.Checked;
         }
 
         private void 建立模型ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -42,6 +55,18 @@ namespace Obnedor
                 model.InitVarRange();
                 CompleteModel = model;
                 MessageBox.Show("模型建立完成：数据项 " + model.DataDictionary.Count + " 个，模块 " + model.Modules.Count + " 个，模式 " + model.Modes.Count + " 个");
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+        }
+
+        private void 动态仿真ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                new Simulator().Simulation(CompleteModel);
             }
             catch (Exception ex)
             {

@@ -209,7 +209,7 @@ namespace Obnedor.Simulation
                 {
                     content += item.Key + ",";
                 }
-                content.Remove(content.Length - 1, 1);
+                content = content.Remove(content.Length - 1, 1);
                 content += "\n";
                 FileOperator.Write(filePath, content);
                 isFirstOpenExcel = false;

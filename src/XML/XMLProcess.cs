@@ -70,10 +70,12 @@ namespace Obnedor.XML
         }
 
         /// <summary>
-        /// Shared by SaveSomeRecord and SaveSimpleRecord. Only the first call on an instance starts
-        /// a fresh document instead of loading the existing file.
+        /// Only the first call of SaveSomeRecord on an instance starts a fresh document instead of
+        /// loading the existing file; SaveSimpleRecord keeps its own flag and file number.
         /// </summary>
         bool firstflag = true;
+        bool simpleFirstflag = true;
+        int simpleFileNum;
         /// <summary>
         /// Starts at 0 and goes up by one each time a period count divisible by 100 arrives. Period
         /// 0 or 100 therefore opens the next file.
@@ -111,8 +113,7 @@ namespace Obnedor.XML
                 XmlElement all = xdoc.CreateElement("All");
                 xdoc.AppendChild(all);
             }
-            // Cleared after the first call on the instance. A Simple save after a Complex save
-            // therefore also counts as a later call.
+            // Cleared after the first call on the instance.
             firstflag = false;
             // Each period gets its own periods wrapper under All, so one file holds many periods
             // elements.
@@ -149,21 +150,20 @@ namespace Obnedor.XML
 
         /// <summary>
         /// Same layout and rollover as SaveSomeRecord, but written to the SimpleSimulationRecords
-        /// files. It shares fileNum and firstflag with that method, so mixing the two calls
-        /// advances one counter.
+        /// files, with its own file number and first-call flag.
         /// </summary>
         public void SaveSimpleRecord(List<Tuple<KeyValuePair<string, object>, string, string, int, int, int>> tmp, int periodcount)
         {
             XmlDocument xdoc = new XmlDocument();
             if (periodcount % 100 == 0)
             {
-                fileNum++;
+                simpleFileNum++;
             }
-            if (System.IO.File.Exists("SimpleSimulationRecords_" + fileNum.ToString() + ".xml") && (firstflag == false))
+            if (System.IO.File.Exists("SimpleSimulationRecords_" + simpleFileNum.ToString() + ".xml") && (simpleFirstflag == false))
             {
-                xdoc.Load("SimpleSimulationRecords_" + fileNum.ToString() + ".xml");
+                xdoc.Load("SimpleSimulationRecords_" + simpleFileNum.ToString() + ".xml");
             }
-            if (System.IO.File.Exists("SimpleSimulationRecords_" + fileNum.ToString() + ".xml") && (firstflag == true))
+            if (System.IO.File.Exists("SimpleSimulationRecords_" + simpleFileNum.ToString() + ".xml") && (simpleFirstflag == true))
             {
                 xdoc.RemoveAll();
             }
@@ -172,7 +172,7 @@ namespace Obnedor.XML
                 XmlElement all = xdoc.CreateElement("All");
                 xdoc.AppendChild(all);
             }
-            firstflag = false;
+            simpleFirstflag = false;
             XmlElement xperiods = xdoc.CreateElement("periods");
             XmlElement xperiod = xdoc.CreateElement("period");
             xperiod.SetAttribute("period", Convert.ToString(periodcount));
@@ -199,7 +199,7 @@ namespace Obnedor.XML
             xperiods.AppendChild(xperiod);
             xdoc.DocumentElement.AppendChild(xperiods);
 
-            xdoc.Save("SimpleSimulationRecords_" + fileNum.ToString() + ".xml");
+            xdoc.Save("SimpleSimulationRecords_" + simpleFileNum.ToString() + ".xml");
 
         }
         
