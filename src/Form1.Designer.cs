@@ -28,6 +28,8 @@ namespace Obnedor
             this.建立模型ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.分析ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.动态仿真ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.数据流分析ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.模式模块关系ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.设置ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.详细仿真记录ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.实验室模式ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -65,7 +67,9 @@ namespace Obnedor
             // 分析ToolStripMenuItem
             // 
             this.分析ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.动态仿真ToolStripMenuItem});
+            this.动态仿真ToolStripMenuItem,
+            this.数据流分析ToolStripMenuItem,
+            this.模式模块关系ToolStripMenuItem});
             this.分析ToolStripMenuItem.Name = "分析ToolStripMenuItem";
             this.分析ToolStripMenuItem.Text = "分析";
             // 
@@ -74,6 +78,18 @@ namespace Obnedor
             this.动态仿真ToolStripMenuItem.Name = "动态仿真ToolStripMenuItem";
             this.动态仿真ToolStripMenuItem.Text = "动态仿真";
             this.动态仿真ToolStripMenuItem.Click += new System.EventHandler(this.动态仿真ToolStripMenuItem_Click);
+            // 
+            // 数据流分析ToolStripMenuItem
+            // 
+            this.数据流分析ToolStripMenuItem.Name = "数据流分析ToolStripMenuItem";
+            this.数据流分析ToolStripMenuItem.Text = "数据流分析";
+            this.数据流分析ToolStripMenuItem.Click += new System.EventHandler(this.数据流分析ToolStripMenuItem_Click);
+            // 
+            // 模式模块关系ToolStripMenuItem
+            // 
+            this.模式模块关系ToolStripMenuItem.Name = "模式模块关系ToolStripMenuItem";
+            this.模式模块关系ToolStripMenuItem.Text = "模式模块关系";
+            this.模式模块关系ToolStripMenuItem.Click += new System.EventHandler(this.模式模块关系ToolStripMenuItem_Click);
             // 
             // 设置ToolStripMenuItem
             // 
@@ -141,6 +157,8 @@ namespace Obnedor
         private System.Windows.Forms.ToolStripMenuItem 建立模型ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 分析ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 动态仿真ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 数据流分析ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 模式模块关系ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 设置ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 详细仿真记录ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 实验室模式ToolStripMenuItem;

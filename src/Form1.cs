@@ -1,11 +1,14 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using Antlr4.Runtime;
 using AntlrGrammar.Antlr;
+using Obnedor.Analysis;
 using Obnedor.Model;
 using Obnedor.Settings;
 using Obnedor.Simulation;
+using Obnedor.Utility;
 
 namespace Obnedor
 {
@@ -67,6 +70,42 @@ namespace Obnedor
             try
             {
                 new Simulator().Simulation(CompleteModel);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+        }
+
+        private void 数据流分析ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                Dataflow dataflow = new Dataflow();
+                dataflow.process_model(CompleteModel);
+                Dictionary<string, Graph<string, string>> graphs = new Graph_restore().process_dataflow(dataflow.get_dataflowDic(CompleteModel));
+                foreach (KeyValuePair<string, Graph<string, string>> graph in graphs)
+                {
+                    HtmlOperator.writeGraphJS(AppDomain.CurrentDomain.BaseDirectory + graph.Key + ".html", graph.Value, graph.Key);
+                }
+                MessageBox.Show("数据流图已写入 " + AppDomain.CurrentDomain.BaseDirectory + "（每个模块一个网页）");
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+        }
+
+        private void 模式模块关系ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                List<string> lines = new List<string>();
+                foreach (KeyValuePair<string, List<string>> module in new ModeOfModule().GetFromModel(CompleteModel))
+                {
+                    lines.Add(module.Key + "：" + string.Join(", ", module.Value));
+                }
+                MessageBox.Show(string.Join(Environment.NewLine, lines), "模式模块关系");
             }
             catch (Exception ex)
             {

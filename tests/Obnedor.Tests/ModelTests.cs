@@ -14,7 +14,7 @@ namespace Obnedor.Tests
     {
         private static ObneDorModel Build(WindowDriver window)
         {
-            Assert.Equal(new[] { "模型建立完成：数据项 8 个，模块 3 个，模式 2 个" }, window.Click("建立模型"));
+            Assert.Equal(new[] { "模型建立完成：数据项 13 个，模块 3 个，模式 2 个" }, window.Click("建立模型"));
             return Form1.CompleteModel;
         }
 
@@ -47,7 +47,7 @@ namespace Obnedor.Tests
                 Assert.Equal("x = x+1;", m01.Body.GetStmt(0).ToString());
                 ChoiceStmt choice = (ChoiceStmt)m01.Body.GetStmt(1);
                 Assert.Equal("( x>2 )", choice.Condition.ToString());
-                Assert.Equal("y = 1;", choice.TrueBlock.GetStmt(0).ToString());
+                Assert.Equal("y = x;", choice.TrueBlock.GetStmt(0).ToString());
                 Assert.Equal("y = 0;", choice.FalseBlock.GetStmt(0).ToString());
 
                 ModeItem run = model.Modes[1];

@@ -35,7 +35,7 @@ namespace Obnedor.Tests
                 XDocument simple = XDocument.Load(window.File("SimpleSimulationRecords_1.xml"));
                 var modes = simple.Root.Descendants("period").Select(p => p.Element("mode_id").Value).ToArray();
                 Assert.Equal(Enumerable.Range(0, 30).Select(n => n / 3 % 2 == 0 ? "\"待机模式\"" : "\"运行模式\""), modes);
-                Assert.Equal(new[] { "2", "8", "14", "20", "26" }, Periods(simple, "y=1"));
+                Assert.Equal(new[] { "2", "8", "14", "20", "26" }, Periods(simple, "y=x"));
                 Assert.Equal(new[] { "5", "11", "17", "23", "29" }, Periods(simple, "z=z+1"));
                 Assert.False(File.Exists(window.File("ComplexSimulationRecords_1.xml")));
 
