@@ -29,6 +29,9 @@ namespace Obnedor
             this.分析ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.动态仿真ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.数据流分析ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.自动生成测试用例ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.模式互斥检查ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.详细测试用例ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.模式模块关系ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.设置ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.详细仿真记录ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -68,6 +71,8 @@ namespace Obnedor
             // 
             this.分析ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.动态仿真ToolStripMenuItem,
+            this.自动生成测试用例ToolStripMenuItem,
+            this.模式互斥检查ToolStripMenuItem,
             this.数据流分析ToolStripMenuItem,
             this.模式模块关系ToolStripMenuItem});
             this.分析ToolStripMenuItem.Name = "分析ToolStripMenuItem";
@@ -78,6 +83,18 @@ namespace Obnedor
             this.动态仿真ToolStripMenuItem.Name = "动态仿真ToolStripMenuItem";
             this.动态仿真ToolStripMenuItem.Text = "动态仿真";
             this.动态仿真ToolStripMenuItem.Click += new System.EventHandler(this.动态仿真ToolStripMenuItem_Click);
+            // 
+            // 自动生成测试用例ToolStripMenuItem
+            // 
+            this.自动生成测试用例ToolStripMenuItem.Name = "自动生成测试用例ToolStripMenuItem";
+            this.自动生成测试用例ToolStripMenuItem.Text = "自动生成测试用例";
+            this.自动生成测试用例ToolStripMenuItem.Click += new System.EventHandler(this.自动生成测试用例ToolStripMenuItem_Click);
+            // 
+            // 模式互斥检查ToolStripMenuItem
+            // 
+            this.模式互斥检查ToolStripMenuItem.Name = "模式互斥检查ToolStripMenuItem";
+            this.模式互斥检查ToolStripMenuItem.Text = "模式互斥检查";
+            this.模式互斥检查ToolStripMenuItem.Click += new System.EventHandler(this.模式互斥检查ToolStripMenuItem_Click);
             // 
             // 数据流分析ToolStripMenuItem
             // 
@@ -95,7 +112,8 @@ namespace Obnedor
             // 
             this.设置ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.详细仿真记录ToolStripMenuItem,
-            this.实验室模式ToolStripMenuItem});
+            this.实验室模式ToolStripMenuItem,
+            this.详细测试用例ToolStripMenuItem});
             this.设置ToolStripMenuItem.Name = "设置ToolStripMenuItem";
             this.设置ToolStripMenuItem.Text = "设置";
             // 
@@ -104,14 +122,21 @@ namespace Obnedor
             this.详细仿真记录ToolStripMenuItem.CheckOnClick = true;
             this.详细仿真记录ToolStripMenuItem.Name = "详细仿真记录ToolStripMenuItem";
             this.详细仿真记录ToolStripMenuItem.Text = "详细仿真记录";
-            this.详细仿真记录ToolStripMenuItem.CheckedChanged += new System.EventHandler(this.设置ToolStripMenuItem_CheckedChanged);
+            this.详细仿真记录ToolStripMenuItem.CheckedChanged += new System.EventHandler(this.详细仿真记录ToolStripMenuItem_CheckedChanged);
             // 
             // 实验室模式ToolStripMenuItem
             // 
             this.实验室模式ToolStripMenuItem.CheckOnClick = true;
             this.实验室模式ToolStripMenuItem.Name = "实验室模式ToolStripMenuItem";
             this.实验室模式ToolStripMenuItem.Text = "实验室模式";
-            this.实验室模式ToolStripMenuItem.CheckedChanged += new System.EventHandler(this.设置ToolStripMenuItem_CheckedChanged);
+            this.实验室模式ToolStripMenuItem.CheckedChanged += new System.EventHandler(this.实验室模式ToolStripMenuItem_CheckedChanged);
+            // 
+            // 详细测试用例ToolStripMenuItem
+            // 
+            this.详细测试用例ToolStripMenuItem.CheckOnClick = true;
+            this.详细测试用例ToolStripMenuItem.Name = "详细测试用例ToolStripMenuItem";
+            this.详细测试用例ToolStripMenuItem.Text = "详细测试用例";
+            this.详细测试用例ToolStripMenuItem.CheckedChanged += new System.EventHandler(this.详细测试用例ToolStripMenuItem_CheckedChanged);
             // 
             // textBox1
             // 
@@ -158,6 +183,9 @@ namespace Obnedor
         private System.Windows.Forms.ToolStripMenuItem 分析ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 动态仿真ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 数据流分析ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 自动生成测试用例ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 模式互斥检查ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 详细测试用例ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 模式模块关系ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 设置ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 详细仿真记录ToolStripMenuItem;

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Antlr4.Runtime;
 using AntlrGrammar.Antlr;
 using Obnedor.Analysis;
+using Obnedor.AutoTest;
 using Obnedor.Model;
 using Obnedor.Settings;
 using Obnedor.Simulation;
@@ -29,15 +30,23 @@ namespace Obnedor
             InitializeComponent();
             详细仿真记录ToolStripMenuItem.Checked = settings._outputDetailRecord;
             实验室模式ToolStripMenuItem.Checked = settings.IsInLab;
+            详细测试用例ToolStripMenuItem.Checked = settings._outputDetailTestCase;
         }
 
-        /// <summary>
-        /// 设置菜单的勾选项即 settings 中对应的开关
-        /// </summary>
-        private void 设置ToolStripMenuItem_CheckedChanged(object sender, EventArgs e)
+        // 设置菜单的勾选项即 settings 中对应的开关
+        private void 详细仿真记录ToolStripMenuItem_CheckedChanged(object sender, EventArgs e)
         {
             settings._outputDetailRecord = 详细仿真记录ToolStripMenuItem.Checked;
+        }
+
+        private void 实验室模式ToolStripMenuItem_CheckedChanged(object sender, EventArgs e)
+        {
             settings.IsInLab = 实验室模式ToolStripMenuItem.Checked;
+        }
+
+        private void 详细测试用例ToolStripMenuItem_CheckedChanged(object sender, EventArgs e)
+        {
+            settings._outputDetailTestCase = 详细测试用例ToolStripMenuItem.Checked;
         }
 
         private void 建立模型ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -70,6 +79,32 @@ namespace Obnedor
             try
             {
                 new Simulator().Simulation(CompleteModel);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+        }
+
+        private void 自动生成测试用例ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                new AConstraint().AutoTestCase(CompleteModel);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+        }
+
+        private void 模式互斥检查ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                ModeTransition mt = new ModeTransition();
+                mt.GetModeTransition(CompleteModel);
+                mt.mutexJudge();
             }
             catch (Exception ex)
             {

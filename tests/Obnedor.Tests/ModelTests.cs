@@ -14,7 +14,7 @@ namespace Obnedor.Tests
     {
         private static ObneDorModel Build(WindowDriver window)
         {
-            Assert.Equal(new[] { "模型建立完成：数据项 13 个，模块 3 个，模式 2 个" }, window.Click("建立模型"));
+            Assert.Equal(new[] { "模型建立完成：数据项 14 个，模块 3 个，模式 2 个" }, window.Click("建立模型"));
             return Form1.CompleteModel;
         }
 
@@ -61,7 +61,7 @@ namespace Obnedor.Tests
                 Assert.Equal(2, back.number);
                 Assert.Equal("\"待机模式\"", back.Target);
                 Assert.Equal("x<=0", back.Condition.ToString());
-                Assert.Equal("ES_self = 0;", back.Action.GetStmt(0).GetStmt(0).ToString());
+                Assert.Equal("ES_self = MODE_STANDBY;", back.Action.GetStmt(0).GetStmt(0).ToString());
             }
         }
 

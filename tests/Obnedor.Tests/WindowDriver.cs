@@ -66,7 +66,7 @@ namespace Obnedor.Tests
                 {
                     if (open == Form) continue;
                     FieldInfo field = open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    Messages.Add(field != null ? (string)field.GetValue(open) : open.Text);
+                    Messages.Add(field != null ? (string)field.GetValue(open) : string.Join("\n", open.Controls.OfType<Label>().Select(l => l.Text)));
                     open.Close();
                 }
             };
