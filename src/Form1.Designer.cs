@@ -24,6 +24,13 @@ namespace Obnedor
         private void InitializeComponent()
         {
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.读取ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.读取数据字典ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.读取模块ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.读取模式ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.读取表格ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.读取原始需求ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.读取数据范围ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.模型ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.建立模型ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.分析ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -46,6 +53,7 @@ namespace Obnedor
             // menuStrip1
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.读取ToolStripMenuItem,
             this.模型ToolStripMenuItem,
             this.分析ToolStripMenuItem,
             this.设置ToolStripMenuItem});
@@ -53,6 +61,54 @@ namespace Obnedor
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.Size = new System.Drawing.Size(900, 25);
             this.menuStrip1.TabIndex = 0;
+            // 
+            // 读取ToolStripMenuItem
+            // 
+            this.读取ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.读取数据字典ToolStripMenuItem,
+            this.读取模块ToolStripMenuItem,
+            this.读取模式ToolStripMenuItem,
+            this.读取表格ToolStripMenuItem,
+            this.读取原始需求ToolStripMenuItem,
+            this.读取数据范围ToolStripMenuItem});
+            this.读取ToolStripMenuItem.Name = "读取ToolStripMenuItem";
+            this.读取ToolStripMenuItem.Text = "读取";
+            // 
+            // 读取数据字典ToolStripMenuItem
+            // 
+            this.读取数据字典ToolStripMenuItem.Name = "读取数据字典ToolStripMenuItem";
+            this.读取数据字典ToolStripMenuItem.Text = "读取数据字典";
+            this.读取数据字典ToolStripMenuItem.Click += new System.EventHandler(this.读取数据字典ToolStripMenuItem_Click);
+            // 
+            // 读取模块ToolStripMenuItem
+            // 
+            this.读取模块ToolStripMenuItem.Name = "读取模块ToolStripMenuItem";
+            this.读取模块ToolStripMenuItem.Text = "读取模块";
+            this.读取模块ToolStripMenuItem.Click += new System.EventHandler(this.读取模块ToolStripMenuItem_Click);
+            // 
+            // 读取模式ToolStripMenuItem
+            // 
+            this.读取模式ToolStripMenuItem.Name = "读取模式ToolStripMenuItem";
+            this.读取模式ToolStripMenuItem.Text = "读取模式";
+            this.读取模式ToolStripMenuItem.Click += new System.EventHandler(this.读取模式ToolStripMenuItem_Click);
+            // 
+            // 读取表格ToolStripMenuItem
+            // 
+            this.读取表格ToolStripMenuItem.Name = "读取表格ToolStripMenuItem";
+            this.读取表格ToolStripMenuItem.Text = "读取表格";
+            this.读取表格ToolStripMenuItem.Click += new System.EventHandler(this.读取表格ToolStripMenuItem_Click);
+            // 
+            // 读取原始需求ToolStripMenuItem
+            // 
+            this.读取原始需求ToolStripMenuItem.Name = "读取原始需求ToolStripMenuItem";
+            this.读取原始需求ToolStripMenuItem.Text = "读取原始需求";
+            this.读取原始需求ToolStripMenuItem.Click += new System.EventHandler(this.读取原始需求ToolStripMenuItem_Click);
+            // 
+            // 读取数据范围ToolStripMenuItem
+            // 
+            this.读取数据范围ToolStripMenuItem.Name = "读取数据范围ToolStripMenuItem";
+            this.读取数据范围ToolStripMenuItem.Text = "读取数据范围";
+            this.读取数据范围ToolStripMenuItem.Click += new System.EventHandler(this.读取数据范围ToolStripMenuItem_Click);
             // 
             // 模型ToolStripMenuItem
             // 
@@ -178,6 +234,13 @@ namespace Obnedor
         #endregion
 
         private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.ToolStripMenuItem 读取ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 读取数据字典ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 读取模块ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 读取模式ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 读取表格ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 读取原始需求ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 读取数据范围ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 模型ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 建立模型ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 分析ToolStripMenuItem;

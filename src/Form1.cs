@@ -10,6 +10,7 @@ using Obnedor.Model;
 using Obnedor.Settings;
 using Obnedor.Simulation;
 using Obnedor.Utility;
+using Obnedor.Word2txt;
 
 namespace Obnedor
 {
@@ -47,6 +48,71 @@ namespace Obnedor
         private void 详细测试用例ToolStripMenuItem_CheckedChanged(object sender, EventArgs e)
         {
             settings._outputDetailTestCase = 详细测试用例ToolStripMenuItem.Checked;
+        }
+
+        private const string WordFilter = "Word 文档|*.docx;*.doc";
+
+        /// <summary>
+        /// 选择文件后读取；读取出错时显示错误信息
+        /// </summary>
+        private void ReadFile(string filter, Action<string> read)
+        {
+            try
+            {
+                using (OpenFileDialog dialog = new OpenFileDialog { Filter = filter })
+                {
+                    if (dialog.ShowDialog() == DialogResult.OK)
+                    {
+                        read(dialog.FileName);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+        }
+
+        private void 读取数据字典ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ReadFile(WordFilter, path => textBox1.AppendText(ReadDataItem.ReadDataFromWord(path)));
+        }
+
+        private void 读取模块ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ReadFile(WordFilter, path => textBox1.AppendText(ReadModule.ReadModuleFromWord(path)));
+        }
+
+        private void 读取模式ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ReadFile(WordFilter, path => textBox1.AppendText(ReadMode.ReadModeFromWord(path)));
+        }
+
+        private void 读取表格ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ReadFile(WordFilter, path =>
+            {
+                tableSet = ReadDataItem.ReadTableFromWord(path);
+                MessageBox.Show("已读取表格 " + tableSet.Tables.Count + " 张，建立模型时使用");
+            });
+        }
+
+        private void 读取原始需求ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ReadFile(WordFilter, path =>
+            {
+                new ReadRawRequirement().ReadRawRequirementFromWord(this, path, "标题 3,标题3", "正文");
+                MessageBox.Show("需求追溯表已写入 old_requirement_map.xml");
+            });
+        }
+
+        private void 读取数据范围ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ReadFile("文本文件|*.txt", path =>
+            {
+                ReadDataRange.ReadDataRangeFromTxt(path);
+                MessageBox.Show("数据范围已读入设置");
+            });
         }
 
         private void 建立模型ToolStripMenuItem_Click(object sender, EventArgs e)

@@ -110,9 +110,12 @@ namespace Obnedor.Word2txt
                         // updated even for body paragraphs.
                         lastTitleKey = currentTitleKey;
                     }
+                    // The entries under the last heading are stored once the document ends.
+                    if (currentTitle != "")
+                    {
+                        module.Add(currentTitle, moduleList);
+                    }
                 }
-                // Entries under the last heading are never added, because Add happens only when
-                // the next heading appears.
                 Quit();
                 ShowRequirementMap(module);
                 return module;

@@ -54,9 +54,10 @@ namespace Obnedor.Tests
         }
 
         /// <summary>
-        /// Clicks the command and returns the texts of the boxes it showed, in order.
+        /// Clicks the command and returns the texts of the boxes it showed, in order. An open-file
+        /// dialog is answered with file.
         /// </summary>
-        public List<string> Click(string text)
+        public List<string> Click(string text, string file = null)
         {
             int before = Messages.Count;
             Timer timer = new Timer { Interval = 50 };
@@ -65,6 +66,12 @@ namespace Obnedor.Tests
                 foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
                 {
                     if (open == Form) continue;
+                    if (open.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm")
+                    {
+                        open.Controls.OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox)).Text = file;
+                        ((Button)open.AcceptButton).PerformClick();
+                        continue;
+                    }
                     FieldInfo field = open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                     Messages.Add(field != null ? (string)field.GetValue(open) : string.Join("\n", open.Controls.OfType<Label>().Select(l => l.Text)));
                     open.Close();
