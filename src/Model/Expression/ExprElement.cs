@@ -48,15 +48,6 @@ namespace Obnedor.Model.Expression
                 case "&&": return OperatorType.logical_and;
                 case "||": return OperatorType.logical_or;
                 case "!": return OperatorType.Logical_neg;
-                case "~": return OperatorType.Bit_com;
-                case "&": return OperatorType.bit_and;
-                case "|": return OperatorType.bit_or;
-                case "^": return OperatorType.bit_xor;
-                case "<<": return OperatorType.Shift_left;
-                case ">>": return OperatorType.Shift_right;
-                case "++": return OperatorType.Inc_pre;
-                case "--": return OperatorType.Dec_pre;
-                case "?": return OperatorType.Conditional;
                 default: throw new Exception("未知运算符：" + op);
             }
         }
@@ -68,10 +59,8 @@ namespace Obnedor.Model.Expression
         {
             switch (op)
             {
-                case OperatorType.Add:
-                case OperatorType.Plus: return "+";
-                case OperatorType.Sub:
-                case OperatorType.Minus: return "-";
+                case OperatorType.Add: return "+";
+                case OperatorType.Sub: return "-";
                 case OperatorType.Mul: return "*";
                 case OperatorType.Div: return "/";
                 case OperatorType.Mod: return "%";
@@ -84,16 +73,6 @@ namespace Obnedor.Model.Expression
                 case OperatorType.logical_and: return "&&";
                 case OperatorType.logical_or: return "||";
                 case OperatorType.Logical_neg: return "!";
-                case OperatorType.Bit_com: return "~";
-                case OperatorType.bit_and: return "&";
-                case OperatorType.bit_or: return "|";
-                case OperatorType.bit_xor: return "^";
-                case OperatorType.Shift_left: return "<<";
-                case OperatorType.Shift_right: return ">>";
-                case OperatorType.Inc_pre:
-                case OperatorType.Inc_post: return "++";
-                case OperatorType.Dec_pre:
-                case OperatorType.Dec_post: return "--";
                 default: return "?";
             }
         }
