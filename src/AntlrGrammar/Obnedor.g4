@@ -145,7 +145,7 @@ data_meaning
     ;
 
 data_initValue
-    : 'InitValue' '{' NUMBER '}'
+    : 'InitValue' '{' (NUMBER | ID) '}'
     | 'InitValue' '{' '-' NUMBER '}'
     ;
 
@@ -158,11 +158,11 @@ data_range_type
     ;
 
 data_range_min
-    : 'RangeMin' '{' NUMBER '}'
+    : 'RangeMin' '{' expr_base '}'
     ;
 
 data_range_max
-    : 'RangeMax' '{' NUMBER '}'
+    : 'RangeMax' '{' expr_base '}'
     ;
 
 type

@@ -190,17 +190,17 @@ namespace Obnedor.Simulation
         {
             string filePath;
             filePath = Environment.CurrentDirectory + "\\portValue.csv";
-            // These five keys are set before the header is built, so they are always present as
-            // columns. addExternal later overwrites them with live values.
-            Obnedor.Settings.settings.portValue["SAVSWO"] = 1;
-            Obnedor.Settings.settings.portValue["NQSEN"] = 2;
-            Obnedor.Settings.settings.portValue["NACSEN"] = 3;
-            Obnedor.Settings.settings.portValue["FMVRVDT"] = 4;
-            Obnedor.Settings.settings.portValue["FMVSIN"] = 5;
             // The first call deletes and recreates the file and writes only the header, then
             // returns. That call writes no data row for its period.
             if (isFirstOpenExcel)
             {
+                // These five keys are set before the header is built, so they are always present
+                // as columns. addExternal later overwrites them with live values.
+                Obnedor.Settings.settings.portValue["SAVSWO"] = 1;
+                Obnedor.Settings.settings.portValue["NQSEN"] = 2;
+                Obnedor.Settings.settings.portValue["NACSEN"] = 3;
+                Obnedor.Settings.settings.portValue["FMVRVDT"] = 4;
+                Obnedor.Settings.settings.portValue["FMVSIN"] = 5;
                 if (File.Exists(filePath))
                 { FileOperator.Delete(filePath); }
                 FileOperator.Create(filePath);

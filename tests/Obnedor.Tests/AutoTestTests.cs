@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Xml.Linq;
 using Obnedor.Settings;
 using Obnedor.Utility;
 using Xunit;
@@ -84,6 +85,29 @@ namespace Obnedor.Tests
                 Assert.Equal("x>2,b>1,Result", rows[0]);
                 Assert.Equal(new[] { "F,T,F", "T,F,F", "T,T,T" }, rows.Skip(1).Take(inner - 1).Distinct().OrderBy(r => r));
                 Assert.Equal(new[] { "F,T,F", "T,F,F", "T,T,T" }, rows.Skip(inner + 1).Distinct().OrderBy(r => r));
+            }
+        }
+
+        [Fact]
+        public void WordsAndNegativeRangesInDataValuesBuildAndBoundTheCases()
+        {
+            const string text = "Data{element{DName{\"fault\"}NName{FAULT}Type{bool}Meaning{\"c\"}InitValue{true}Note{\"\"}RangeType{0}RangeMin{true}RangeMax{true}}"
+                + "element{DName{\"temp\"}NName{T0}Type{float}Meaning{\"t\"}InitValue{-20}Note{\"\"}RangeType{1}RangeMin{-60}RangeMax{60}}"
+                + "element{DName{\"flag\"}NName{f}Type{int}Meaning{\"f\"}InitValue{0}Note{\"\"}RangeType{2}RangeMin{0}RangeMax{0}}}"
+                + "Module{element{MOldName{\"warm\"}MName{\"M30\"}Description{\"d\"}PreCondition{T0>0-100}Input{T0}Output{f}Formula{{if(T0<0){f=1;}else{f=0;}}}}}"
+                + "Mode{element{Name{\"W\"}Guard{f>=0}Init{{f=0;}}Body{Task{Period{5}{call:M30;}}}Transitions{1{Priority{1}Target{\"W\"}Condition{f>0}Action{{f=0;}}}}}}";
+            using (var window = new WindowDriver(text))
+            {
+                Assert.Equal(new[] { "模型建立完成：数据项 3 个，模块 1 个，模式 1 个" }, window.Click("建立模型"));
+                Assert.Equal("true", Form1.CompleteModel.DataDictionary["FAULT"].InitValue);
+                Assert.Equal("true", settings.constVar["FAULT"]);
+                Assert.Equal(Tuple.Create("float", "-60", "60"), settings.rangeVar["T0"]);
+                Assert.Equal(new[] { "FAULT" }, XDocument.Load(window.File("data_type_check.xml")).Root.Elements("data").Select(e => e.Attribute("data").Value));
+
+                Assert.Empty(window.Click("自动生成测试用例"));
+                List<string>[] cases = Sheet(window, "需求编号", 5);
+                int row = cases[3].IndexOf("( T0<0 )");
+                Assert.InRange(Inputs(cases[4][row])["T0"], -60, -1e-9);
             }
         }
 

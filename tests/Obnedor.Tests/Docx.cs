@@ -5,8 +5,9 @@ using DocumentFormat.OpenXml.Wordprocessing;
 namespace Obnedor.Tests
 {
     /// <summary>
-    /// Writes small Word documents for the read commands: body text in style 正文, headings in
-    /// style 标题 3 (alias 标题3), and tables.
+    /// Writes small Word documents for the read commands, with styles stored as Word stores them:
+    /// body text in the default style Normal, headings in heading 3 to 5 (aliases 标题3 to 标题5),
+    /// and tables.
     /// </summary>
     public static class Docx
     {
@@ -16,9 +17,12 @@ namespace Obnedor.Tests
             {
                 MainDocumentPart main = doc.AddMainDocumentPart();
                 main.Document = new Document(new Body(body));
-                main.AddNewPart<StyleDefinitionsPart>().Styles = new Styles(
-                    new Style(new StyleName { Val = "正文" }) { Type = StyleValues.Paragraph, StyleId = "a", Default = true },
-                    new Style(new StyleName { Val = "标题 3" }, new Aliases { Val = "标题3" }) { Type = StyleValues.Paragraph, StyleId = "3" });
+                Styles styles = new Styles(new Style(new StyleName { Val = "Normal" }) { Type = StyleValues.Paragraph, StyleId = "a", Default = true });
+                for (int level = 3; level <= 5; level++)
+                {
+                    styles.Append(new Style(new StyleName { Val = "heading " + level }, new Aliases { Val = "标题" + level }) { Type = StyleValues.Paragraph, StyleId = level.ToString() });
+                }
+                main.AddNewPart<StyleDefinitionsPart>().Styles = styles;
             }
             return path;
         }
@@ -28,20 +32,11 @@ namespace Obnedor.Tests
             return new Paragraph(new Run(new Text(string.Concat(lines)) { Space = SpaceProcessingModeValues.Preserve }));
         }
 
-        public static Paragraph Heading(string text)
+        public static Paragraph Heading(int level, string text)
         {
             Paragraph p = P(text);
-            p.PrependChild(new ParagraphProperties(new ParagraphStyleId { Val = "3" }));
+            p.PrependChild(new ParagraphProperties(new ParagraphStyleId { Val = level.ToString() }));
             return p;
-        }
-
-        /// <summary>
-        /// A paragraph with tracked changes: before, an insertion, a deletion, then after.
-        /// </summary>
-        public static Paragraph Revised(string before, string inserted, string deleted, string after)
-        {
-            return new Paragraph(new Run(new Text(before)), new InsertedRun(new Run(new Text(inserted))) { Id = "1", Author = "t" },
-                new DeletedRun(new Run(new DeletedText(deleted))) { Id = "2", Author = "t" }, new Run(new Text(after)));
         }
 
         public static Table T(params string[][] rows)

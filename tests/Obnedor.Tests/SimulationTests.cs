@@ -101,8 +101,10 @@ namespace Obnedor.Tests
                 }
                 Assert.True(settings.IsInLab);
                 Assert.Equal("2.5", Form1.CompleteModel.DataDictionary["v"].CurrentValue);
-                Assert.StartsWith("SAVSWO,NQSEN,NACSEN,FMVRVDT,FMVSIN,FMVCOS,HPSOVSWO,", File.ReadAllLines(window.File("portValue.csv"))[0]);
-                Assert.DoesNotContain(",,", File.ReadAllLines(window.File("portValue.csv"))[0] + ",");
+                string[] csv = File.ReadAllLines(window.File("portValue.csv"));
+                Assert.StartsWith("SAVSWO,NQSEN,NACSEN,FMVRVDT,FMVSIN,FMVCOS,HPSOVSWO,", csv[0]);
+                Assert.DoesNotContain(",,", csv[0] + ",");
+                Assert.Equal("2.5", csv[1].Split(',')[3]);
             }
         }
     }

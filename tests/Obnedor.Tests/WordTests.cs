@@ -68,12 +68,13 @@ namespace Obnedor.Tests
         {
             using (var window = new WindowDriver(""))
             {
-                string doc = Docx.Write(window.File("req.docx"), Docx.P("说明"), Docx.Heading("3.1 查表任务"), Docx.P("[REQ-001] 按 x 查表"),
-                    Docx.P("没有引用"), Docx.Heading("3.2 模式转换"), Docx.Revised("[REQ-00", "2", "9", "] 转入运行模式"));
+                string doc = Docx.Write(window.File("req.docx"), Docx.P("说明"), Docx.Heading(3, "3.1 模式"), Docx.P("[M00-1] 待机"),
+                    Docx.Heading(4, "4.1 查表任务"), Docx.P("[M01-1] 按 x 查表"), Docx.P("没有引用"), Docx.P("[M01-2] 输出 y"),
+                    Docx.Heading(5, "4.1.1 模式转换"), Docx.P("[M02-1] 转入运行模式"));
                 Assert.Equal(new[] { "需求追溯表已写入 old_requirement_map.xml" }, window.Click("读取原始需求", doc));
 
                 XDocument map = XDocument.Load(window.File("old_requirement_map.xml"));
-                Assert.Equal(new[] { "_3.1:REQ-001", "_3.2:REQ-002" }, map.Root.Descendants("detail_items")
+                Assert.Equal(new[] { "_3.1:M00-1", "_4.1:M01-1,M01-2", "_4.1.1:M02-1" }, map.Root.Descendants("detail_items")
                     .Select(d => d.Attribute("module_number").Value + ":" + string.Join(",", d.Elements("detail_item").Select(i => i.Attribute("detailItem").Value))));
                 Assert.Equal(100, window.Form.toolStripProgressBar2.Value);
             }

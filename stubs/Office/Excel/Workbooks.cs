@@ -1,13 +1,10 @@
 // Stand-in for Excel's workbook collection: Add numbers new workbooks as Excel does (Book1, Book2, ...).
-using System.Collections.Generic;
-
 namespace Microsoft.Office.Interop.Excel
 {
     public class Workbooks
     {
         private static int newCount;
         private readonly _Application application;
-        private readonly List<_Workbook> books = new List<_Workbook>();
 
         internal Workbooks(_Application application)
         {
@@ -17,7 +14,6 @@ namespace Microsoft.Office.Interop.Excel
         public _Workbook Add(object template = null)
         {
             var book = new _Workbook(application, "Book" + (++newCount) + ".csv");
-            books.Add(book);
             book.Changed();
             return book;
         }
@@ -26,13 +22,11 @@ namespace Microsoft.Office.Interop.Excel
         {
             var book = new _Workbook(application, null);
             book.Load(path);
-            books.Add(book);
             return book;
         }
 
         public void Close()
         {
-            books.Clear();
         }
     }
 }

@@ -15,7 +15,6 @@ namespace Microsoft.Office.Interop.Word
 
         public void Quit(ref object saveChanges, ref object originalFormat, ref object routeDocument)
         {
-            Documents.Close();
         }
     }
 

@@ -59,6 +59,7 @@ namespace Microsoft.Office.Interop.Word
 
         /// <summary>
         /// The style's name, followed by ",alias" when the style has aliases, as Word's NameLocal.
+        /// Built-in names that the program reads are given as the Chinese edition names them.
         /// </summary>
         private static Style StyleOf(W.Paragraph paragraph, W.Styles styles)
         {
@@ -70,6 +71,14 @@ namespace Microsoft.Office.Interop.Word
                 return new Style(id ?? "");
             }
             string name = style.StyleName?.Val?.Value ?? style.StyleId?.Value;
+            if (name == "Normal")
+            {
+                name = "正文";
+            }
+            else if (System.Text.RegularExpressions.Regex.IsMatch(name, "^heading [1-9]$"))
+            {
+                name = "标题 " + name.Substring(8);
+            }
             string aliases = style.Aliases?.Val?.Value;
             return new Style(string.IsNullOrEmpty(aliases) ? name : name + "," + aliases);
         }
