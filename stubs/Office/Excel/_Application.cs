@@ -14,7 +14,6 @@ namespace Microsoft.Office.Interop.Excel
 
         public void Quit()
         {
-            Workbooks.Close();
         }
     }
 

@@ -3,6 +3,7 @@
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.RegularExpressions;
 using DocumentFormat.OpenXml.Packaging;
 using W = DocumentFormat.OpenXml.Wordprocessing;
 
@@ -75,7 +76,7 @@ namespace Microsoft.Office.Interop.Word
             {
                 name = "正文";
             }
-            else if (System.Text.RegularExpressions.Regex.IsMatch(name, "^heading [1-9]$"))
+            else if (Regex.IsMatch(name, "^heading [1-9]$"))
             {
                 name = "标题 " + name.Substring(8);
             }
