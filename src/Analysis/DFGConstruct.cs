@@ -13,7 +13,7 @@ namespace Obnedor.Analysis
         #region connect
         /// <summary>
         /// Sequential composition: g1's end node and g2's start node are dropped. Every predecessor
-        /// of g1's end and every successor of g2's start are collected into one list.
+        /// of g1's end gets an edge to every successor of g2's start.
         /// </summary>
         public DFGGraph connect(DFGGraph g1, DFGGraph g2)
         {
@@ -51,6 +51,7 @@ namespace Obnedor.Analysis
             new_graph.get_Nodes().Remove(g2.start_node);
 
             List<CFGElement> Cross_over = new List<CFGElement>();
+            List<CFGElement> Cross_to = new List<CFGElement>();
 
             foreach (List<CFGElement> edge in g1.get_Edges())
             {
@@ -74,13 +75,17 @@ namespace Obnedor.Analysis
                 else
                 {
                     CFGElement n = edge[1];
-                    Cross_over.Add(n);
+                    Cross_to.Add(n);
                 }
             }
 
-            // This list is added as a single edge even though it can hold more or fewer than two
-            // nodes, unlike the two-element edges elsewhere.
-            new_graph.get_Edges().Add(Cross_over);
+            foreach (CFGElement from in Cross_over)
+            {
+                foreach (CFGElement to in Cross_to)
+                {
+                    new_graph.get_Edges().Add(new List<CFGElement> { from, to });
+                }
+            }
 
             new_graph.start_node = g1.start_node;
 
@@ -114,8 +119,8 @@ namespace Obnedor.Analysis
 
         #region merge
         /// <summary>
-        /// Folds g2 into g1 keeping g1's start but g2's end, and drops g2's boundary nodes and
-        /// every edge touching them.
+        /// Folds g2 into g1 keeping g1's start and end: g2's boundary nodes are dropped and the
+        /// edges touching them are moved onto g1's start and end.
         /// </summary>
         public DFGGraph merge(DFGGraph g1, DFGGraph g2)
         {
@@ -156,17 +161,19 @@ namespace Obnedor.Analysis
             }
             foreach (List<CFGElement> edge in g2.get_Edges())
             {
-                // An edge that leaves g2's start or enters g2's end is dropped here, not
-                // reconnected to g1.
                 if (edge[0] != g2.start_node && edge[1] != g2.end_node)
                 {
                     new_graph.get_Edges().Add(edge);
+                }
+                else
+                {
+                    new_graph.get_Edges().Add(new List<CFGElement> { edge[0] == g2.start_node ? g1.start_node : edge[0], edge[1] == g2.end_node ? g1.end_node : edge[1] });
                 }
             }
 
             new_graph.start_node = g1.start_node;
 
-            new_graph.end_node = g2.end_node;
+            new_graph.end_node = g1.end_node;
 
             foreach (Dictionary<CFGElement, List<string>> u in g1.get_use())
             {
@@ -216,6 +223,11 @@ namespace Obnedor.Analysis
         public DFGGraph SimpleDFG(List<string> s1, string s2, CFGElement n1)
         {
             DFGGraph new_graph = new DFGGraph();
+            new_graph.start_node = new SkipStmt();
+            new_graph.end_node = new SkipStmt();
+            new_graph.get_Nodes().Add(new_graph.start_node);
+            new_graph.get_Nodes().Add(n1);
+            new_graph.get_Nodes().Add(new_graph.end_node);
             foreach (string v in s1)
             {
                 new_graph.get_Vars().Add(v);
@@ -224,7 +236,6 @@ namespace Obnedor.Analysis
 
             List<CFGElement> e1 = new List<CFGElement>();
             List<CFGElement> e2 = new List<CFGElement>();
-            // A fresh graph has null start and end nodes, so these edges hold nulls at both ends.
             e1.Add(new_graph.start_node);
             e1.Add(n1);
             e2.Add(n1);
@@ -242,8 +253,6 @@ namespace Obnedor.Analysis
             }
 
             Dictionary<CFGElement, List<string>> def1 = new Dictionary<CFGElement, List<string>>();
-            // With both start and end null, these maps have a null key, and Dictionary.Add throws
-            // ArgumentNullException on a null key.
             def1.Add(new_graph.start_node, null);
             Dictionary<CFGElement, List<string>> def2 = new Dictionary<CFGElement, List<string>>();
             def2.Add(new_graph.end_node, null);

@@ -27,8 +27,8 @@ namespace Obnedor.Analysis
         /// </summary>
         AssignRec tmpassign = new AssignRec();
         /// <summary>
-        /// Condition texts of the choice being walked. Cleared at the end of each ChoiceStmt, so a
-        /// nested choice also empties its enclosing choice's list.
+        /// Condition texts of the choices being walked, outermost first. Each ChoiceStmt removes
+        /// its own entries at its end, so an enclosing choice keeps its list.
         /// </summary>
         List<string> condition_list = new List<string> { };
 
@@ -62,8 +62,9 @@ namespace Obnedor.Analysis
         /// </summary>
         List<AssignRec> condition_varlist = new List<AssignRec> { };
         /// <summary>
-        /// Copy of the most recent assignment's variable and uses. The choice branches read it to
-        /// find which record should get condition text appended.
+        /// Copy of the most recent assignment's variable and uses, emptied at the end of each
+        /// choice. The choice branches read it to find which record should get condition text
+        /// appended.
         /// </summary>
         AssignRec choice_assign = new AssignRec();
 
@@ -224,6 +225,7 @@ namespace Obnedor.Analysis
 
 
                     //add the condition
+                    int condition_start = condition_list.Count, varlist_start = condition_varlist.Count;
                     condition_list.Add(choicevariable);
                     int sum = 0;
 
@@ -266,9 +268,9 @@ namespace Obnedor.Analysis
                                     condition_defuse.get_defuse().Remove(chadef[i1 - 1]);
                                 }
                             }
-                            // sum counts condition uses before duplicates are removed. The branch
-                            // loops use it to skip that many trailing entries.
-                            sum = sum + size;
+                            // sum counts the condition uses kept after duplicates are removed. The
+                            // branch loops use it to skip that many trailing entries.
+                            sum = sum + condition_defuse.get_defuse().Count;
                             condition_varlist.Add(condition_defuse);
                             tmpassign.set_variable("");
                             tmpassign.set_condition("");
@@ -303,7 +305,7 @@ namespace Obnedor.Analysis
                                         // walks backwards. Example: 7 entries with sum 2 gives z2
                                         // = 4.
                                         int z2 = def_use_pair[x].get_defuse().Count - 1 - sum;
-                                        while (y2 < count1)
+                                        while (y2 < count1 * condition_list.Count)
                                         {
                                             for (int j = 0; j < condition_list.Count; j++)
                                             {
@@ -350,7 +352,7 @@ namespace Obnedor.Analysis
                                             int count1 = assignment2.get_defuse().Count;
                                             int y2 = 0;
                                             int z2 = def_use_pair[x].get_defuse().Count - 1 - sum;
-                                            while (y2 < count1)
+                                            while (y2 < count1 * condition_list.Count)
                                             {
                                                 for (int j = 0; j < condition_list.Count; j++)
                                                 {
@@ -383,8 +385,9 @@ namespace Obnedor.Analysis
                     }
 
                     //renew
-                    condition_varlist.Clear();
-                    condition_list.Clear();
+                    condition_varlist.RemoveRange(varlist_start, condition_varlist.Count - varlist_start);
+                    condition_list.RemoveRange(condition_start, condition_list.Count - condition_start);
+                    choice_assign = new AssignRec();
                     tmpassign.set_variable("");
                     tmpassign.set_condition("");
                     tmpassign.get_defuse().Clear();

@@ -73,15 +73,15 @@ namespace Obnedor.AutoTest
             List<ExprElement> con = new List<ExprElement>();
             ExprElement condition = element.Condition;
             // Without a false block only the true branch contributes. With one, the false-branch
-            // constraints come first and then the true-branch ones, both ANDed with the same
-            // condition, so the negation of the condition is not added here.
+            // constraints, ANDed with the negated condition, come first and then the true-branch
+            // ones, ANDed with the condition.
             if (element.FalseBlock == null)
             {
                 con = ExprMerge(condition, recursion(element.TrueBlock));
             }
             else
             {
-                con = ExprMerge(condition, recursion(element.FalseBlock));
+                con = ExprMerge(new PolymericExpr(OperatorType.Logical_neg, condition), recursion(element.FalseBlock));
                 con.AddRange(ExprMerge(condition, recursion(element.TrueBlock)));
             }
             return con;
@@ -162,12 +162,13 @@ namespace Obnedor.AutoTest
                 outtmp.Clear();
                 foreach (var expr in atest.Item3.Output)
                 {
-                    // The expected-output text is built here but never written to a cell.
                     outtmp.Append(expr.ToString());
                     outtmp.Append("; ");
                 }
-                // Columns 1 to 4 are merged over every input row of this test case. With no inputs
-                // count_b - 1 is below count_a, and count_a still moves on by one row.
+                // Columns 1 to 4 and 6 are merged over every input row of this test case. With no
+                // inputs count_b - 1 is below count_a, and count_a still moves on by one row.
+                excel.MergeCell(count_a, 6, count_b - 1, 6);
+                excel.InsertCell(count_a, 6, outtmp.ToString());
                 excel.MergeCell(count_a, 4, count_b - 1, 4);
                 excel.InsertCell(count_a, 4, atest.Item3.Condition.ToString());
                 excel.MergeCell(count_a, 3, count_b - 1, 3);
@@ -265,11 +266,9 @@ namespace Obnedor.AutoTest
                 {
                     for (int k = j + 1; k < cases[i].Cases.Count; k++)
                     {
-                        // Two inputs count as duplicates when no shared key has a different text
-                        // value. Keys found only in one of them are ignored, so an input holding
-                        // only some of the other's keys is also removed. An empty input at k
-                        // therefore counts as a duplicate of any earlier one.
-                        bool iid = true;
+                        // Two inputs count as duplicates when they hold the same keys with the
+                        // same text values.
+                        bool iid = cases[i].Cases[j].Count == cases[i].Cases[k].Count;
                         foreach (string str in cases[i].Cases[j].Keys)
                         {
                             if (cases[i].Cases[k].ContainsKey(str) && cases[i].Cases[k].Count > 0)
@@ -278,6 +277,10 @@ namespace Obnedor.AutoTest
                                 {
                                     iid = false;
                                 }
+                            }
+                            else
+                            {
+                                iid = false;
                             }
                         }
                         if (iid)
@@ -377,8 +380,8 @@ namespace Obnedor.AutoTest
         }
         /// <summary>
         /// Booleans are normalised to "1"/"0" strings. Other values go through unchanged, except
-        /// that a "a/b" fraction string in the input is turned into its decimal and written back
-        /// into dic, so later lookups see the converted value. For example "1/4" becomes "0.25".
+        /// that a "a/b" fraction string in the input is returned as its decimal, leaving dic as it
+        /// is. For example "1/4" becomes "0.25".
         /// </summary>
         private KeyValuePair<string, object> calculateExpr(ExprElement element, Dictionary<string, object> dic)
         {
@@ -426,7 +429,7 @@ namespace Obnedor.AutoTest
                         int index = dic[element.ToString()].ToString().IndexOf("/");
                         double f1 = Convert.ToDouble(dic[element.ToString()].ToString().Substring(0, index));
                         double f2 = Convert.ToDouble(dic[element.ToString()].ToString().Substring(index + 1, dic[element.ToString()].ToString().Length - 1 - index));
-                        dic[element.ToString()] = (f1 / f2).ToString();
+                        return new KeyValuePair<string, object>(element.ToString(), (f1 / f2).ToString());
                     }
                     if(dic.ContainsKey(element.ToString()))
                     {
@@ -459,7 +462,7 @@ namespace Obnedor.AutoTest
                         int index = dic[element.ToString()].ToString().IndexOf("/");
                         double f1 = Convert.ToDouble(dic[element.ToString()].ToString().Substring(0, index));
                         double f2 = Convert.ToDouble(dic[element.ToString()].ToString().Substring(index + 1, dic[element.ToString()].ToString().Length - 1 - index));
-                        dic[element.ToString()] = (f1 / f2).ToString();
+                        return new KeyValuePair<string, object>(element.ToString(), (f1 / f2).ToString());
                     }
                     return new KeyValuePair<string, object>(element.ToString(), dic[element.ToString()]);
             }
@@ -467,7 +470,7 @@ namespace Obnedor.AutoTest
         /// <summary>
         /// Operand values come back as "1"/"0" strings for booleans, so the logical cases map them
         /// back to "true"/"false" before Convert.ToBoolean. Comparisons and arithmetic expect
-        /// numbers or numeric strings. Only operands 0 and 1 are used.
+        /// numbers or numeric strings. Only operands 0 and 1 are used; a one-operand Sub negates.
         /// </summary>
         private KeyValuePair<string, object> PolymericExprProcess(PolymericExpr element, Dictionary<string, object> dic)
         {
@@ -495,7 +498,7 @@ namespace Obnedor.AutoTest
                 case OperatorType.Sub:
                     try
                     {
-                        tmp = Convert.ToDouble(poly_operand[0]) - Convert.ToDouble(poly_operand[1]);
+                        tmp = element.Count == 1 ? -Convert.ToDouble(poly_operand[0]) : Convert.ToDouble(poly_operand[0]) - Convert.ToDouble(poly_operand[1]);
                         break;
                     }
                     catch (Exception e)

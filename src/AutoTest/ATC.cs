@@ -239,10 +239,9 @@ namespace Obnedor.AutoTest
                 else if (poly.Count == 1)
                 {
                     var item = this.chooseOutEnv(poly.GetOperand(0));
-                    // A unary node keeps its operator either way; the flag is set only when the
-                    // operand text itself is a listed name, not when a deeper listed name was
-                    // found.
-                    if (settings.outEnvVal.Contains(item.Item1.ToString()))
+                    // A unary node keeps its operator either way; the flag is set when the operand
+                    // text itself is a listed name or a deeper listed name was found.
+                    if (settings.outEnvVal.Contains(item.Item1.ToString()) || item.Item2)
                     {
                         temp = new Tuple<ExprElement, bool>( new PolymericExpr(poly.Operator, item.Item1), true);
                     }

@@ -26,9 +26,9 @@ namespace Obnedor.AutoTest
         });
 
         /// <summary>
-        /// Returns false when the condition yields no formula or is unsatisfiable. On success,
-        /// every constant in the model is written into testCase as a string, overwriting any
-        /// existing entry with the same name.
+        /// Returns false when the condition yields no formula or is not found satisfiable. On
+        /// success, every constant in the model is written into testCase as a string, overwriting
+        /// any existing entry with the same name.
         /// </summary>
         public static bool Solve(ExprElement expr, ref Dictionary<string, object> testCase)
         {
@@ -47,8 +47,8 @@ namespace Obnedor.AutoTest
             if (e == null) return false;
             Solver solver = CONTEXT.MkSolver();
             solver.Assert(e);
-            // Only UNSATISFIABLE is treated as failure; UNKNOWN falls through and reads the model.
-            if (solver.Check() == Status.UNSATISFIABLE)
+            // UNKNOWN leaves no model, so it fails like UNSATISFIABLE.
+            if (solver.Check() != Status.SATISFIABLE)
                 return false;
             foreach (FuncDecl label in solver.Model.ConstDecls)
             {
@@ -238,7 +238,9 @@ namespace Obnedor.AutoTest
                         operand[0] = ToBoolExpr(exp.GetOperand(0), false);
                         operand[1] = ToBoolExpr(exp.GetOperand(1), false);
 
-                        return CONTEXT.MkMod((IntExpr)operand[0], (IntExpr)operand[1]);
+                        // Operands are real-sorted, so they are floored to integers for the modulo
+                        // and the result is made real again.
+                        return CONTEXT.MkInt2Real(CONTEXT.MkMod(CONTEXT.MkReal2Int((RealExpr)operand[0]), CONTEXT.MkReal2Int((RealExpr)operand[1])));
                     case OperatorType.Add:
                         // A single operand is read as a signed literal, so the node's whole text
                         // is parsed as a number.
@@ -254,9 +256,7 @@ namespace Obnedor.AutoTest
                     case OperatorType.Sub:
                         if (exp.Count == 1)
                         {
-                            // The minus sign is prefixed to the node's text, so text "5" gives the
-                            // real -5.
-                            return CONTEXT.MkReal("-" + exp.ToString());
+                            return CONTEXT.MkUnaryMinus((ArithExpr)ToBoolExpr(exp.GetOperand(0), false));
                         }
 
                         operand[0] = ToBoolExpr(exp.GetOperand(0), false);
@@ -320,7 +320,7 @@ namespace Obnedor.AutoTest
             if (expr is PolymericExpr)
             {
                 var exp = (PolymericExpr)expr;
-                if (expr.Operator == OperatorType.Logical_neg)
+                if (expr.Operator == OperatorType.Logical_neg || exp.Count == 1)
                 {
                     extendExpr(exp.GetOperand(0), ref newExpr);
                     return;

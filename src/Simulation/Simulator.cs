@@ -1249,6 +1249,7 @@ namespace Obnedor.Simulation
                         }
                         KeyValuePair<string, object> item = new KeyValuePair<string, object>(element.ToString(), minTemp);
                         record = new Tuple<KeyValuePair<string, object>, string, string, int, int, int>(item, currentMode.ID, currentModuleName, period, modePeriod, totalperiod);
+                        recordvalues.Add(record);
                         return item;
                     }
                 case MathOperatorType.max:
@@ -1266,6 +1267,7 @@ namespace Obnedor.Simulation
                         }
                         KeyValuePair<string, object> item = new KeyValuePair<string, object>(element.ToString(), maxTemp);
                         record = new Tuple<KeyValuePair<string, object>, string, string, int, int, int>(item, currentMode.ID, currentModuleName, period, modePeriod, totalperiod);
+                        recordvalues.Add(record);
                         return item;
                     }
                 case MathOperatorType.sqrt:
@@ -1289,14 +1291,16 @@ namespace Obnedor.Simulation
                         // sigma_para is shared with LastExpr. Evaluating the third operand
                         // repeatedly therefore shifts any last() inside it one step further back
                         // each time. With end 3, the sum is operand(sigma 0) + operand(sigma 1) +
-                        // operand(sigma 2). The counter starts from its current value and is reset
-                        // to 0 afterwards, so a nested sigma uses the same counter.
-                        while (sigma_para < end)
+                        // operand(sigma 2). The counter counts on from its current value and is set
+                        // back to it afterwards, so a nested sigma adds its steps to the enclosing
+                        // one's.
+                        int sigma_start = sigma_para;
+                        while (sigma_para < sigma_start + end)
                         {
                             sum += Convert.ToDouble(recursion(element.GetOperand(2), period, ref recordvalues, ref simple_recordvalues).Value);
                             sigma_para += 1;
                         }
-                        sigma_para = 0;
+                        sigma_para = sigma_start;
                         KeyValuePair<string, object> item = new KeyValuePair<string, object>(element.ToString(), sum);
                         record = new Tuple<KeyValuePair<string, object>, string, string, int, int, int>(item, currentMode.ID, currentModuleName, period, modePeriod, totalperiod);
                         recordvalues.Add(record);
@@ -1456,7 +1460,7 @@ namespace Obnedor.Simulation
                 case OperatorType.Sub:
                     try
                     {
-                        polyRes = Convert.ToDouble(operands[0]) - Convert.ToDouble(operands[1]);
+                        polyRes = element.Count == 1 ? -Convert.ToDouble(operands[0]) : Convert.ToDouble(operands[0]) - Convert.ToDouble(operands[1]);
                     }
                     catch (Exception e)
                     {

@@ -202,7 +202,7 @@ namespace Obnedor.Utility
                     // Alerts are off because merging cells that hold values would otherwise
                     // prompt.
                     m_Excel.DisplayAlerts = false;
-                    m_Sheet[m_Sheet.Cells[st_row, st_col] as Excel.Range, m_Sheet.Cells[ed_row, ed_col] as Excel.Range].MergeCells = true;
+                    m_Sheet.get_Range(m_Sheet.Cells[st_row, st_col] as Excel.Range, m_Sheet.Cells[ed_row, ed_col] as Excel.Range).MergeCells = true;
                 }
             }
         }
@@ -212,7 +212,7 @@ namespace Obnedor.Utility
             {
                 // The value goes to Interior.Color, not ColorIndex, so it is read as a color
                 // value.
-                m_Sheet[m_Sheet.Cells[st_row, st_col] as Excel.Range, m_Sheet.Cells[ed_row, ed_col] as Excel.Range].Interior.Color = colorIndex;
+                m_Sheet.get_Range(m_Sheet.Cells[st_row, st_col] as Excel.Range, m_Sheet.Cells[ed_row, ed_col] as Excel.Range).Interior.Color = colorIndex;
             }
         }
 
@@ -220,8 +220,8 @@ namespace Obnedor.Utility
         {
             if (m_Sheet != null)
             {
-                m_Sheet[m_Sheet.Cells[st_row, st_col] as Excel.Range,
-                    m_Sheet.Cells[ed_row, ed_col] as Excel.Range].Cells.Borders.LineStyle = Excel.XlLineStyle.xlContinuous;
+                m_Sheet.get_Range(m_Sheet.Cells[st_row, st_col] as Excel.Range,
+                    m_Sheet.Cells[ed_row, ed_col] as Excel.Range).Cells.Borders.LineStyle = Excel.XlLineStyle.xlContinuous;
             }
         }
 

@@ -124,7 +124,7 @@ namespace Obnedor.Utility
             html += "var node = " + nodestring + ";";
             html += "var edges= " + edgestring + ";";
             html += "var option = {" +
-                    "title: {text: '" + graph_title + "'}," +
+                    "title: {text: '" + graph_title.Replace("\\", "\\\\").Replace("'", "\\'").Replace("\r", "\\r").Replace("\n", "\\n") + "'}," +
                     "tooltip: {" +
                         "formatter: function(params, ticket, callback) {" +
                             " if  (params.value === undefined){ return '';}" +

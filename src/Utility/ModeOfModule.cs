@@ -29,7 +29,7 @@ namespace Obnedor.Utility
                 {
                     for (int z = 0; z < model.Modes[i].Body.Count; z++)
                     {
-                        if (model.Modes[i].Body[z].Item2.CalledFuncName == ModuleName)
+                        if (model.Modes[i].Body[z].Item2.CalledFuncName == ModuleName && !modenames.Contains(model.Modes[i].ID))
                         {
                             modenames.Add(model.Modes[i].ID);
                         }

@@ -76,7 +76,10 @@ namespace Obnedor.Utility
             form.AcceptButton = buttonOK;
             form.CancelButton = buttonMid;
 
-            return form.ShowDialog();
+            DialogResult result = form.ShowDialog();
+            textLabel.Font.Dispose();
+            form.Dispose();
+            return result;
         }
 
 
@@ -166,8 +169,8 @@ namespace Obnedor.Utility
 
             #region 写入Excel
             var eo = new ExcelOperator();
-            // An empty or null path calls Create(true), and any other path calls Create(false).
-            // The path itself is never passed on.
+            // An empty or null path calls Create(true), and any other path calls Create(false);
+            // the sheet is then saved to that path.
             if (filepath == null || filepath.Length == 0)
                 eo.Create(true);
             else
@@ -233,6 +236,8 @@ namespace Obnedor.Utility
                 // was written.
                 oldbegin = Math.Max(oldbegin+1 , begin);
             }
+            if (filepath != null && filepath.Length != 0)
+                eo.SaveAs(filepath);
             #endregion
         }
 

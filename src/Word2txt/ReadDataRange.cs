@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
@@ -21,6 +22,7 @@ namespace Obnedor.Word2txt
 
             fs1.Seek(0, SeekOrigin.Begin);
             fs1.Read(b, 0, 10000);
+            fs1.Close();
 
             // Decoded with the system ANSI code page. Unused chars stay as NUL, so the string is
             // always 10000 chars long.
@@ -35,7 +37,7 @@ namespace Obnedor.Word2txt
             string varRange = getTargetTxt(fsstr1, "VarRange");
             string unEqualVar = getTargetTxt(fsstr1, "unEqualVar");
             //取出常量数据在此处理
-            string[] constVarSplit = constVarOnly.Split(';');
+            string[] constVarSplit = constVarOnly.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
             Dictionary<string, string> constVarDictionary = new Dictionary<string, string>();
             foreach(string constVarItem in constVarSplit)
             {
@@ -44,7 +46,7 @@ namespace Obnedor.Word2txt
             }
             settings.constVar = constVarDictionary;
             //取出变量范围数据在此处理
-            string[] rangeVarSplit = varRange.Split(';');
+            string[] rangeVarSplit = varRange.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
             Dictionary<string, System.Tuple<string, string, string>> rangeVarDictionary = new Dictionary<string, System.Tuple<string, string, string>>();
             foreach (string rangeVarItem in rangeVarSplit)
             {
@@ -55,7 +57,7 @@ namespace Obnedor.Word2txt
             settings.rangeVar = rangeVarDictionary;
 
             //取出变量不等关系数据在此处理
-            string[] unEqualVarSplit = unEqualVar.Split(';');
+            string[] unEqualVarSplit = unEqualVar.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
             Dictionary<string, string> unEqualVarDictionary = new Dictionary<string, string>();
             foreach (string unEqualVarItem in unEqualVarSplit)
             {
@@ -63,7 +65,6 @@ namespace Obnedor.Word2txt
                 unEqualVarDictionary.Add(unEqualVarItemSplit[0], unEqualVarItemSplit[1]);
             }
             settings.unEqualVar = unEqualVarDictionary;
-            fs1.Close();
         }
 
         /// <summary>

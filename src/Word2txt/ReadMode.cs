@@ -26,7 +26,7 @@ namespace Obnedor.Word2txt
             string readText = WordOperator.ReadWordDocForInnerText(path);
             // Spaces are removed and full-width punctuation is made ASCII, so the split patterns
             // and later tokens match half-width forms.
-            readText = readText.Replace(" ", "").Replace("；", ";").Replace("。", ".").Replace("，", ",").Replace("（","(").Replace("）",")").Replace("–","-");
+            readText = readText.Replace(" ", "").Replace("；", ";").Replace("。", ".").Replace("，", ",").Replace("（","(").Replace("）",")").Replace("–","-").Replace("优先级：","优先级:");
 
             //模式块分离
             string[] modeBlocks = Regex.Split(readText, "(模式名称：)|(任务名称：)");
@@ -96,9 +96,9 @@ namespace Obnedor.Word2txt
                             line += "Transitions{";
                             if (items[j + 1].Contains("优先级"))
                             {
-                                // Priority labels are written here with a half-width colon, which
-                                // matches only because of the earlier replacement. Other labels
-                                // keep the full-width colon.
+                                // Priority labels are matched with a half-width colon; a full-width
+                                // one was made half-width above. Other labels keep the full-width
+                                // colon.
                                 string itemRgx = "(\\d+优先级:)|(功能：)|(满足：)|(动作：)";
                                 string[] transBlocks = Regex.Split(items[j + 1], itemRgx, RegexOptions.IgnoreCase);
                                 for (int k = 0; k < transBlocks.Length; k++)

@@ -32,6 +32,29 @@ namespace Obnedor.Tests
         }
 
         [Fact]
+        public void ConditionsLabelTheAssignmentsInTheirBranches()
+        {
+            const string text = "Data{element{NName{x}Type{int}InitValue{0}}element{NName{y}Type{int}InitValue{0}}element{NName{z}Type{int}InitValue{0}}"
+                + "element{NName{a}Type{int}InitValue{0}}element{NName{b}Type{int}InitValue{0}}element{NName{d}Type{int}InitValue{0}}element{NName{w}Type{int}InitValue{0}}}"
+                + "Module{element{MOldName{\"同名\"}MName{\"M11\"}PreCondition{x>=0}Input{x,z}Output{y}Formula{if(x>2&&x<5){y=z;}}}"
+                + "element{MOldName{\"嵌套\"}MName{\"M12\"}PreCondition{a>=0}Input{a,b,d,x,z}Output{w,y}Formula{if(a>0){if(b>0){y=x+z;}w=d;}}}}";
+            using (var window = new WindowDriver(text))
+            {
+                window.Click("建立模型");
+                string folder = AppDomain.CurrentDomain.BaseDirectory;
+                Assert.Equal(new[] { "数据流图已写入 " + folder + "（每个模块一个网页）" }, window.Click("数据流分析"));
+
+                string m11 = File.ReadAllText(folder + "M11.html");
+                Assert.Contains("{\"source\":\"z\",\"target\":\"y\",\"value\":\"( x>2&&x<5 ) \"}", m11);
+                Assert.Contains("{\"source\":\"x\",\"target\":\"y\",\"value\":\"condition\"}", m11);
+                string m12 = File.ReadAllText(folder + "M12.html");
+                Assert.Contains("{\"source\":\"d\",\"target\":\"w\",\"value\":\"( a>0 ) \"}", m12);
+                Assert.Contains("{\"source\":\"x\",\"target\":\"y\",\"value\":\"( a>0 ) ( b>0 ) \"}", m12);
+                Assert.Contains("{\"source\":\"z\",\"target\":\"y\",\"value\":\"( a>0 ) ( b>0 ) \"}", m12);
+            }
+        }
+
+        [Fact]
         public void ModeModuleMapListsTheCallingModes()
         {
             using (var window = Built())

@@ -23,6 +23,8 @@ namespace Obnedor.Tests
             { "!( x>2&&b>1 )", v => !(v["x"] > 2 && v["b"] > 1) },
             { "( y<6&&y>4 )", v => v["y"] < 6 && v["y"] > 4 },
             { "!( y<6&&y>4 )", v => !(v["y"] < 6 && v["y"] > 4) },
+            { "( -x>-5&&x%3==1 )", v => -v["x"] > -5 && v["x"] % 3 == 1 },
+            { "!( -x>-5&&x%3==1 )", v => !(-v["x"] > -5 && v["x"] % 3 == 1) },
         };
 
         /// <summary>
@@ -89,6 +91,29 @@ namespace Obnedor.Tests
         }
 
         [Fact]
+        public void NegationsAndModuloInConditionsAreSolved()
+        {
+            const string text = "Data{element{NName{x}Type{int}InitValue{0}RangeType{1}RangeMin{0}RangeMax{10}}element{NName{w}Type{int}InitValue{0}}}"
+                + "Module{element{MOldName{\"取余\"}MName{\"M05\"}PreCondition{x>=0}Input{x}Output{w}Formula{if(-x>-5&&x%3==1){w=1;}}}}";
+            using (var window = new WindowDriver(text))
+            {
+                window.Click("建立模型");
+                Assert.Empty(window.Click("自动生成测试用例"));
+
+                List<string>[] cases = Sheet(window, "需求编号", 5);
+                Assert.Equal(new[] { "( -x>-5&&x%3==1 )", "!( -x>-5&&x%3==1 )" }, cases[3].Where(c => c != ""));
+                string condition = null;
+                for (int row = 0; row < cases[4].Count; row++)
+                {
+                    condition = cases[3][row] != "" ? cases[3][row] : condition;
+                    Assert.True(Conditions[condition](Inputs(cases[4][row])), condition + " " + cases[4][row]);
+                }
+                List<string>[] truth = Sheet(window, "M05", 5);
+                Assert.Equal("-x>-5,x%3==1,Result", truth[2][0] + "," + truth[3][0] + "," + truth[4][0]);
+            }
+        }
+
+        [Fact]
         public void WordsAndNegativeRangesInDataValuesBuildAndBoundTheCases()
         {
             const string text = "Data{element{DName{\"fault\"}NName{FAULT}Type{bool}Meaning{\"c\"}InitValue{true}Note{\"\"}RangeType{0}RangeMin{true}RangeMax{true}}"
@@ -128,9 +153,27 @@ namespace Obnedor.Tests
                     window.Click("详细测试用例");
                 }
                 List<string>[] cases = Sheet(window, "需求编号", 5);
-                Assert.Equal(new[] { "!( x>2&&b>1 )", "( x>2&&b>1 )", "!( y<6&&y>4 )", "( y<6&&y>4 )" }, cases[3]);
+                Assert.Equal(new[] { "!( x>2&&b>1 )", "( x>2&&b>1 )", "!( y<6&&y>4 )", "( y<6&&y>4 )" }, cases[3].Where(c => c != ""));
                 Assert.All(cases[4].Where(c => c != ""), c => Assert.Equal(new[] { "b" }, Inputs(c).Keys));
                 Assert.Contains(cases[4], c => c != "");
+            }
+            const string negated = "Data{element{NName{x}Type{int}InitValue{0}}element{NName{b}Type{int}InitValue{0}}element{NName{w}Type{int}InitValue{0}}}"
+                + "Module{element{MOldName{\"取反\"}MName{\"M06\"}PreCondition{x>=0}Input{x,b}Output{w}Formula{if(!(b>1)&&x>2){w=1;}}}}";
+            using (var window = new WindowDriver(negated))
+            {
+                window.Click("建立模型");
+                window.Click("详细测试用例");
+                try
+                {
+                    window.Click("自动生成测试用例");
+                }
+                finally
+                {
+                    window.Click("详细测试用例");
+                }
+                List<string>[] cases = Sheet(window, "需求编号", 5);
+                int row = cases[3].IndexOf("( !( b>1 )&&x>2 )");
+                Assert.True(Inputs(cases[4][row])["b"] <= 1, cases[4][row]);
             }
         }
 

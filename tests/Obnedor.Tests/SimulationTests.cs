@@ -26,7 +26,7 @@ namespace Obnedor.Tests
         [Fact]
         public void SimulationRunsModesInTurnAndWritesRecords()
         {
-            using (var window = Built(WindowDriver.Data("model.txt")))
+            using (var window = Built(WindowDriver.Data("model.txt").Replace("Formula{x=x+1;", "Formula{x=x+1;w=-sigma(i,2,sigma(j,2,1));")))
             {
                 settings._outputDetailRecord = false;
                 settings.IsInLab = true;
@@ -40,6 +40,7 @@ namespace Obnedor.Tests
                 Assert.False(File.Exists(window.File("ComplexSimulationRecords_1.xml")));
 
                 Assert.Equal("5", Form1.CompleteModel.DataDictionary["z"].CurrentValue);
+                Assert.Equal("-4", Form1.CompleteModel.DataDictionary["w"].CurrentValue);
                 Assert.Equal("0", Form1.CompleteModel.DataDictionary["ES_self"].CurrentValue);
 
                 string[] csv = File.ReadAllLines(window.File("portValue.csv"));

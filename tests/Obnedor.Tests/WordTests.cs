@@ -32,7 +32,7 @@ namespace Obnedor.Tests
                     Docx.P("模式名称：待机模式"), Docx.P("进入条件：ES_self == 0"), Docx.P("初始化：y = 0；"), Docx.P("调用流程：周期任务：5{call:M01;}"),
                     Docx.P("模式转换：1优先级:1功能：运行模式满足：y > 200动作：{ES_self = MODE_RUN;}"),
                     Docx.P("模式名称：运行模式"), Docx.P("进入条件：ES_self == 1"), Docx.P("初始化：y = 0;"), Docx.P("调用流程：周期任务：5{call:M01;}"),
-                    Docx.P("模式转换：1优先级:1功能：待机模式满足：y > 200动作：{ES_self = MODE_STANDBY;}"));
+                    Docx.P("模式转换：1优先级：1功能：待机模式满足：y > 200动作：{ES_self = MODE_STANDBY;}"));
 
                 Assert.Empty(window.Click("读取数据字典", data));
                 Assert.Empty(window.Click("读取模块", modules));
@@ -85,7 +85,7 @@ namespace Obnedor.Tests
         {
             using (var window = new WindowDriver(""))
             {
-                File.WriteAllText(window.File("range.txt"), "ConstVar{A,1;B,true}VarRange{x,int,0,10;v,float,0,1}unEqualVar{y,5}");
+                File.WriteAllText(window.File("range.txt"), "ConstVar{A,1;B,true;}VarRange{x,int,0,10;v,float,0,1;}unEqualVar{y,5}");
                 Assert.Equal(new[] { "数据范围已读入设置" }, window.Click("读取数据范围", window.File("range.txt")));
                 Assert.Equal("true", settings.constVar["B"]);
                 Assert.Equal(Tuple.Create("float", "0", "1"), settings.rangeVar["v"]);

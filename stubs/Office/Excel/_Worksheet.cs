@@ -28,9 +28,10 @@ namespace Microsoft.Office.Interop.Excel
             }
         }
 
-        public Range this[Range from, Range to]
+        public Range get_Range(object Cell1, object Cell2)
         {
-            get { return new Range(this, from.Row, from.Column, to.Row + to.Rows.Count - 1, to.Column + to.ColumnCount - 1); }
+            Range from = (Range)Cell1, to = (Range)Cell2;
+            return new Range(this, from.Row, from.Column, to.Row + to.Rows.Count - 1, to.Column + to.ColumnCount - 1);
         }
 
         internal int LastRow { get { return values.Count == 0 ? 0 : values.Keys.Max(k => k.Item1); } }
