@@ -49,7 +49,7 @@ namespace Obnedor.Builder
             for (int i = 0; i < data_typecheck.Count(); i++)
             {
                 XmlElement xmlelement = xdoc.CreateElement("data");
-                xmlelement.SetAttribute("data", Convert.ToString(data_typecheck[i]));
+                xmlelement.SetAttribute("data", data_typecheck[i]);
                 xnode.AppendChild(xmlelement);
             }
             xdoc.AppendChild(xnode);
@@ -90,71 +90,70 @@ namespace Obnedor.Builder
         /// <returns></returns>
         public ObneDorModel modesImprovement()
         {
-            ObneDorModel tmp_model = model;
             // Each part of a mode is converted inside its own try block. A failure in one part
             // shows a message box and leaves that part unset, and the remaining parts and modes
             // are still converted.
-            for (int i = 0; i < tmp_model.Modes.Count; i++)
+            for (int i = 0; i < model.Modes.Count; i++)
             {
                 try
                 {
-                    tmp_model.Modes[i].Guard = ChangeToExpr(recursion(tmp_model.Modes[i].Guard_tree, tmp_model));
+                    model.Modes[i].Guard = ChangeToExpr(recursion(model.Modes[i].Guard_tree, model));
                 }
                 catch (Exception e)
                 {
-                    System.Windows.Forms.MessageBox.Show(tmp_model.Modes[i].Name + "模式转换条件出错" + e);
+                    System.Windows.Forms.MessageBox.Show(model.Modes[i].Name + "模式转换条件出错" + e);
                 }
                 try
                 {
-                    for (int j = 0; j < tmp_model.Modes[i].Body_tree.Count; j++)
+                    for (int j = 0; j < model.Modes[i].Body_tree.Count; j++)
                     {
                         // Each call statement is stored with the interval that was read for its
                         // group in VisitMode_element. A subtree that is not a CallStmt throws
                         // InvalidCastException here, which stops the remaining body entries of
                         // this mode.
-                        tmp_model.Modes[i].Body.Add(new Tuple<float, CallStmt>(tmp_model.Modes[i].Body_tree[j].Item1,
-                            ((CallStmt)recursion(tmp_model.Modes[i].Body_tree[j].Item2, tmp_model))
+                        model.Modes[i].Body.Add(new Tuple<float, CallStmt>(model.Modes[i].Body_tree[j].Item1,
+                            ((CallStmt)recursion(model.Modes[i].Body_tree[j].Item2, model))
                             ));
                     }
                 }
                 catch (Exception e)
                 {
-                    System.Windows.Forms.MessageBox.Show(tmp_model.Modes[i].Name + "模式转换模块调用出错" + e);
+                    System.Windows.Forms.MessageBox.Show(model.Modes[i].Name + "模式转换模块调用出错" + e);
                 }
                 try
                 {
-                    tmp_model.Modes[i].Init = ChangeToCom(recursion(tmp_model.Modes[i].Init_tree, tmp_model));
+                    model.Modes[i].Init = ChangeToCom(recursion(model.Modes[i].Init_tree, model));
                 }
                 catch (Exception e)
                 {
-                    System.Windows.Forms.MessageBox.Show(tmp_model.Modes[i].Name + "模式转换初始化出错" + e);
+                    System.Windows.Forms.MessageBox.Show(model.Modes[i].Name + "模式转换初始化出错" + e);
                 }
                 try
                 {
                     // Condition and action are converted per transition. An exception in one
                     // transition skips all later transitions of the same mode.
-                    for (int j = 0; j < tmp_model.Modes[i].TransitionCount; j++)
+                    for (int j = 0; j < model.Modes[i].TransitionCount; j++)
                     {
-                        tmp_model.Modes[i].GetTransition2(j).Condition = ChangeToExpr(recursion(tmp_model.Modes[i].GetTransition2(j).Condition_tree, tmp_model));
-                        tmp_model.Modes[i].GetTransition2(j).Action = ChangeToCom(recursion(tmp_model.Modes[i].GetTransition2(j).Action_tree, tmp_model));
+                        model.Modes[i].GetTransition2(j).Condition = ChangeToExpr(recursion(model.Modes[i].GetTransition2(j).Condition_tree, model));
+                        model.Modes[i].GetTransition2(j).Action = ChangeToCom(recursion(model.Modes[i].GetTransition2(j).Action_tree, model));
                     }
                 }
                 catch (Exception e)
                 {
-                    System.Windows.Forms.MessageBox.Show(tmp_model.Modes[i].Name + "模式转换转移条件出错" + e);
+                    System.Windows.Forms.MessageBox.Show(model.Modes[i].Name + "模式转换转移条件出错" + e);
                 }
                 //将中间结果根据优先级排序
-                tmp_model.Modes[i].transitionSort(tmp_model.Modes[i].Transitions);
+                model.Modes[i].transitionSort(model.Modes[i].Transitions);
                 //设置模式的初始值 需要先构造数据的字典 然后再进行设置
                 foreach (string tmp_data in model.DataDictionary.Keys)
                 {
                     if (tmp_data == model.Modes[i].ID)
                     {
-                        tmp_model.Modes[i].ModeValue = model.DataDictionary[model.Modes[i].ID].InitValue;
+                        model.Modes[i].ModeValue = model.DataDictionary[model.Modes[i].ID].InitValue;
                     }
                 }
             }
-            return tmp_model;
+            return model;
         }
         /// <summary>
         /// 模块部分转换调用
@@ -162,34 +161,33 @@ namespace Obnedor.Builder
         /// <returns></returns>
         public ObneDorModel modulesImprovement()
         {
-            ObneDorModel tmp_mode = model;
-            for (int i = 0; i < tmp_mode.Modules.Count; i++)
+            for (int i = 0; i < model.Modules.Count; i++)
             {
                 try
                 {
-                    tmp_mode.Modules[i].Precondition = ChangeToExpr(recursion(tmp_mode.Modules[i].Precondition_tree, tmp_mode));
+                    model.Modules[i].Precondition = ChangeToExpr(recursion(model.Modules[i].Precondition_tree, model));
                 }
                 catch (Exception e)
                 {
-                    System.Windows.Forms.MessageBox.Show(tmp_mode.Modules[i].Name + "模块转换前置条件出错" + e);
+                    System.Windows.Forms.MessageBox.Show(model.Modules[i].Name + "模块转换前置条件出错" + e);
                 }
                 try
                 {
-                    tmp_mode.Modules[i].Body = ChangeToCom(recursion(tmp_mode.Modules[i].Body_tree, tmp_mode));
+                    model.Modules[i].Body = ChangeToCom(recursion(model.Modules[i].Body_tree, model));
                 }
                 catch (Exception e)
                 {
-                    System.Windows.Forms.MessageBox.Show(tmp_mode.Modules[i].Name + "模块转换执行语句出错" + e);
+                    System.Windows.Forms.MessageBox.Show(model.Modules[i].Name + "模块转换执行语句出错" + e);
                 }
             }
-            return tmp_mode;
+            return model;
         }
         /// <summary>
         /// 用于建立语句的树 Root语法树
-        /// tmp_model 建立的模型
+        /// model 建立的模型
         /// </summary>
         /// <param name="Root"></param>
-        /// <param name="tmp_model"></param>
+        /// <param name="model"></param>
         /// <returns></returns>
         public ObneDorElement recursion(IParseTree Root, ObneDorModel tmp_model)
         {
@@ -298,39 +296,27 @@ namespace Obnedor.Builder
         /// </summary>
         public CompoundStmt ChangeToCom(ObneDorElement AE)
         {
-            CompoundStmt CE = new CompoundStmt();
-            CE = (CompoundStmt)AE;
-            return CE;
+            return (CompoundStmt)AE;
         }
         public ExprElement ChangeToExpr(ObneDorElement AE)
         {
-            ExprElement CE = new ExprElement();
-            CE = (ExprElement)AE;
-            return CE;
+            return (ExprElement)AE;
         }
         public ChoiceStmt ChangeToChoice(ObneDorElement AE)
         {
-            ChoiceStmt CE = new ChoiceStmt();
-            CE = (ChoiceStmt)AE;
-            return CE;
+            return (ChoiceStmt)AE;
         }
         public AssignStmt ChangeToAssign(ObneDorElement AE)
         {
-            AssignStmt CE = new AssignStmt();
-            CE = (AssignStmt)AE;
-            return CE;
+            return (AssignStmt)AE;
         }
         public CallStmt ChangeToCall(ObneDorElement AE)
         {
-            CallStmt CE = new CallStmt();
-            CE = (CallStmt)AE;
-            return CE;
+            return (CallStmt)AE;
         }
         public SkipStmt ChangeToSkip(ObneDorElement AE)
         {
-            SkipStmt CE = new SkipStmt();
-            CE = (SkipStmt)AE;
-            return CE;
+            return (SkipStmt)AE;
         }
         //CFG
         public CFGElement StatementContext(IParseTree Root, ObneDorModel tmp_model)
@@ -688,7 +674,7 @@ namespace Obnedor.Builder
                 {
                     // Each field is read in its own try block, so a malformed field shows a
                     // message and the remaining fields are still read.
-                    switch ((string)context.GetChild(i).GetChild(0).GetText())
+                    switch (context.GetChild(i).GetChild(0).GetText())
                     {
                         case "Name":
                             mi.ID = context.GetChild(i).GetChild(2).GetText();
@@ -735,7 +721,7 @@ namespace Obnedor.Builder
                 catch (Exception e)
                 {
 
-                    MessageBox.Show("wrong in get mode elements:" + mi.Name + " " + e); ;
+                    MessageBox.Show("wrong in get mode elements:" + mi.Name + " " + e);
                 }
             }
             // The mode is added even when some of its fields failed to parse.
@@ -754,7 +740,7 @@ namespace Obnedor.Builder
             {
                 try
                 {
-                    switch ((string)context.GetChild(i).GetChild(0).GetText())
+                    switch (context.GetChild(i).GetChild(0).GetText())
                     {
                         case "MOldName":
                             mi.RawName = context.GetChild(i).GetChild(2).GetText();
@@ -775,13 +761,13 @@ namespace Obnedor.Builder
                             // delimiters and separators.
                             for (int j = 1; j < context.GetChild(i).GetChild(1).ChildCount; j += 2)
                             {
-                                mi.Inputs.Add((string)context.GetChild(i).GetChild(1).GetChild(j).GetText());
+                                mi.Inputs.Add(context.GetChild(i).GetChild(1).GetChild(j).GetText());
                             }
                             break;
                         case "Output":
                             for (int j = 1; j < context.GetChild(i).GetChild(1).ChildCount; j += 2)
                             {
-                                mi.Outputs.Add((string)context.GetChild(i).GetChild(1).GetChild(j).GetText());
+                                mi.Outputs.Add(context.GetChild(i).GetChild(1).GetChild(j).GetText());
                             }
                             break;
                         case "Formula":
@@ -791,7 +777,7 @@ namespace Obnedor.Builder
                 }
                 catch (Exception e)
                 {
-                    MessageBox.Show("wrong in get module elements:" + mi.RawName + " " + mi.Name + " " + e); ;
+                    MessageBox.Show("wrong in get module elements:" + mi.RawName + " " + mi.Name + " " + e);
                 }
             }
             // The module is added even when some of its fields failed to parse.
@@ -811,7 +797,7 @@ namespace Obnedor.Builder
             {
                 try
                 {
-                    switch ((string)context.GetChild(i).GetChild(0).GetText())
+                    switch (context.GetChild(i).GetChild(0).GetText())
                     {
                         // For each data item, RawName comes from DName and the dictionary key
                         // comes from NName.
@@ -954,7 +940,7 @@ namespace Obnedor.Builder
             // The item is stored under its Name. A duplicate name throws ArgumentException and a
             // null name throws ArgumentNullException. Both occur outside the try block, so the
             // exception leaves this method.
-            model.DataDictionary.Add((string)di.Name, di);
+            model.DataDictionary.Add(di.Name, di);
             return VisitChildren(context);
         }
 
