@@ -134,8 +134,8 @@ namespace Obnedor.Builder
                     // transition skips all later transitions of the same mode.
                     for (int j = 0; j < model.Modes[i].TransitionCount; j++)
                     {
-                        model.Modes[i].GetTransition2(j).Condition = ChangeToExpr(recursion(model.Modes[i].GetTransition2(j).Condition_tree, model));
-                        model.Modes[i].GetTransition2(j).Action = ChangeToCom(recursion(model.Modes[i].GetTransition2(j).Action_tree, model));
+                        model.Modes[i].GetTransition(j).Condition = ChangeToExpr(recursion(model.Modes[i].GetTransition(j).Condition_tree, model));
+                        model.Modes[i].GetTransition(j).Action = ChangeToCom(recursion(model.Modes[i].GetTransition(j).Action_tree, model));
                     }
                 }
                 catch (Exception e)

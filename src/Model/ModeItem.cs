@@ -35,18 +35,9 @@ namespace Obnedor.Model
             }
         }
 
-        public TransitionElement GetTransition1(int p)
+        public TransitionElement GetTransition(int idx)
         {
-            return _transitions[p];
-        }
-        /// <summary>
-        /// Same result as GetTransition1, but copies the whole list to an array on each call.
-        /// </summary>
-        public TransitionElement GetTransition2(int idx)
-        {
-            TransitionElement[] tmp = _transitions.ToArray();
-            TransitionElement c = tmp[idx];
-            return c;
+            return _transitions[idx];
         }
 
         /// <summary>

@@ -530,13 +530,13 @@ namespace Obnedor.Simulation
                     // The condition is evaluated here for the simple record and again below for
                     // the decision. Every side effect of evaluating it, such as timer slots,
                     // detail records and sigma use, therefore happens twice per transition.
-                    Tuple<KeyValuePair<string, object>, string, string, int, int, int> record = new Tuple<KeyValuePair<string, object>, string, string, int, int, int>(recursion(mode.GetTransition2(i).Condition,period, ref recordvalues, ref simple_recordvalues), currentMode.ID, currentModuleName, period, modePeriod, totalperiod);
+                    Tuple<KeyValuePair<string, object>, string, string, int, int, int> record = new Tuple<KeyValuePair<string, object>, string, string, int, int, int>(recursion(mode.GetTransition(i).Condition,period, ref recordvalues, ref simple_recordvalues), currentMode.ID, currentModuleName, period, modePeriod, totalperiod);
                     simple_recordvalues.Add(record);
                     // 当转移条件为真时
-                    if (System.Convert.ToBoolean(recursion(mode.GetTransition2(i).Condition, period, ref recordvalues, ref simple_recordvalues).Value))
+                    if (System.Convert.ToBoolean(recursion(mode.GetTransition(i).Condition, period, ref recordvalues, ref simple_recordvalues).Value))
                     {
                         //执行转移后动作
-                        recursion(mode.GetTransition2(i).Action, period, ref recordvalues, ref simple_recordvalues);
+                        recursion(mode.GetTransition(i).Action, period, ref recordvalues, ref simple_recordvalues);
                         // 进行模式转移
                         DataItem modeNum = datadictionary["ES_self"];
                         for (int j = 0; j < model.Modes.Count; j++)

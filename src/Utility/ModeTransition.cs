@@ -105,7 +105,7 @@ namespace Obnedor.Utility
                 {
                     // Two transitions from one mode to the same target make Add throw. A key
                     // missing from DataDictionary also throws.
-                    dic.Add(model.DataDictionary[model.Modes[i].GetTransition2(j).Action.GetStmt(0).GetStmt(0).Rvalue.ToString()].RawName, model.Modes[i].GetTransition2(j).Condition);
+                    dic.Add(model.DataDictionary[model.Modes[i].GetTransition(j).Action.GetStmt(0).GetStmt(0).Rvalue.ToString()].RawName, model.Modes[i].GetTransition(j).Condition);
                 }
 
                 _modeToMode.Add(model.Modes[i].ID, dic);

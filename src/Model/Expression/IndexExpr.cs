@@ -32,7 +32,7 @@ namespace Obnedor.Model.Expression
 
         public override string ToString()
         {
-            string str = (string)this.Matrix.ToString() + "[";
+            string str = this.Matrix.ToString() + "[";
             bool comma = false;
             foreach(ExprElement v in _indices)
             {
