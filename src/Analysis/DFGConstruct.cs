@@ -61,8 +61,7 @@ namespace Obnedor.Analysis
                 }
                 else
                 {
-                    CFGElement n = edge[0];
-                    Cross_over.Add(n);
+                    Cross_over.Add(edge[0]);
                 }
             }
 
@@ -74,8 +73,7 @@ namespace Obnedor.Analysis
                 }
                 else
                 {
-                    CFGElement n = edge[1];
-                    Cross_to.Add(n);
+                    Cross_to.Add(edge[1]);
                 }
             }
 

@@ -124,8 +124,7 @@ namespace Obnedor.Analysis
             switch (type)
             {
                 case "CompoundStmt":
-                    CFGElement t = new CompoundStmt();
-                    t = (CompoundStmt)tree;
+                    CFGElement t = (CompoundStmt)tree;
                     for (int a = 0; a < t.Count; a++)
                     {
                         tmpassign = traverse(t.GetStmt(a), module_name);
@@ -133,8 +132,7 @@ namespace Obnedor.Analysis
                     break;
 
                 case "AssignStmt":
-                    CFGElement t_assign = new AssignStmt();
-                    t_assign = (AssignStmt)tree;
+                    CFGElement t_assign = (AssignStmt)tree;
                     // Incremented before the right-hand side is walked, so nested assignments
                     // inside it would get higher numbers.
                     count++;
@@ -218,8 +216,7 @@ namespace Obnedor.Analysis
                     break;
 
                 case "ChoiceStmt":
-                    CFGElement choice = new ChoiceStmt();
-                    choice = (ChoiceStmt)tree;
+                    CFGElement choice = (ChoiceStmt)tree;
 
                     string choicevariable = choice.Condition.ToString();
 
@@ -396,8 +393,7 @@ namespace Obnedor.Analysis
                 case "CallStmt":
                     try
                     {
-                        CFGElement t_call = new CallStmt();
-                        t_call = (CallStmt)tree;
+                        CFGElement t_call = (CallStmt)tree;
                         for (int i = 0; i < t_call.Count; i++)
                         {
                             tmpassign = traverse(t_call.GetStmt(i), module_name);
@@ -410,8 +406,7 @@ namespace Obnedor.Analysis
                     break;
 
                 case "BracketExpr":
-                    BracketExpr bracket = new BracketExpr();
-                    bracket = (BracketExpr)tree;
+                    BracketExpr bracket = (BracketExpr)tree;
                     tmpassign = traverse(bracket.Operand, module_name);
                     break;
 
@@ -428,9 +423,6 @@ namespace Obnedor.Analysis
                     string exprID = "";
                     try
                     {
-                        // This instance is discarded; t_id below is what is read.
-                        ExprID id = new ExprID(exprID);
-
                         ExprID t_id = (ExprID)tree;
                         List<string> diction = new List<string>();
                         exprID = t_id.ToString();
@@ -473,10 +465,7 @@ namespace Obnedor.Analysis
                 case "MathExpr":
                     try
                     {
-                        MathOperatorType ma_ope = MathExpr.GetMathOperatorType("");
-                        List<ExprElement> ma_utlist = new List<ExprElement>();
-                        ExprElement ma = new MathExpr(ma_ope, ma_utlist);
-                        ma = (MathExpr)tree;
+                        ExprElement ma = (MathExpr)tree;
                         // With no operand list, the single Operand is walked instead.
                         if (ma.Count > 0)
                             for (int i = 0; i < ma.Count; i++)
@@ -496,8 +485,7 @@ namespace Obnedor.Analysis
                 case "LastExpr":
                     try
                     {
-                        ExprElement Last = new LastExpr();
-                        Last = (LastExpr)tree;
+                        ExprElement Last = (LastExpr)tree;
                         if (Last.Count > 0)
                             for (int i = 0; i < Last.Count; i++)
                             {
@@ -516,8 +504,7 @@ namespace Obnedor.Analysis
                 case "FirstExpr":
                     try
                     {
-                        ExprElement First = new FirstExpr();
-                        First = (FirstExpr)tree;
+                        ExprElement First = (FirstExpr)tree;
                         if (First.Count > 0)
                             for (int i = 0; i < First.Count; i++)
                             {
@@ -535,8 +522,7 @@ namespace Obnedor.Analysis
                 case "GetExpr":
                     try
                     {
-                        ExprElement Get = new GetExpr();
-                        Get = (GetExpr)tree;
+                        ExprElement Get = (GetExpr)tree;
                         for (int i = 0; i < Get.Count; i++)
                             traverse(Get.GetOperand(i), module_name);
                     }
@@ -582,7 +568,6 @@ namespace Obnedor.Analysis
                 // module. The AssignRec objects themselves are still shared.
                 List<AssignRec> copy2dic = new List<AssignRec>(def_use_pair);
                 List<string> usedvarcopy = new List<string>(used_variable);
-                DataItem dataitem = new DataItem();
                 foreach (string s in used_variable)
                 {
                     try
@@ -590,7 +575,7 @@ namespace Obnedor.Analysis
                         // Indexing the dictionary may throw for an unknown name. That is rethrown
                         // with the word and module in the message, so undefined_var gets only
                         // entries whose lookup returns null.
-                        if (!(model.DataDictionary[s] != null))
+                        if (model.DataDictionary[s] == null)
                             undefined_var.Add(s);
                     }
                     catch (Exception x)
