@@ -41,8 +41,7 @@ namespace Obnedor.AutoTest
         {
             for (int i = 0; i < exli.Count; i++)
             {
-                PolymericExpr tmp = new PolymericExpr(OperatorType.logical_and, ex, exli[i]);
-                exli[i] = tmp;
+                exli[i] = new PolymericExpr(OperatorType.logical_and, ex, exli[i]);
             }
             if (exli.Count == 0)
             {
@@ -145,11 +144,11 @@ namespace Obnedor.AutoTest
             excel.InsertCell(1, 5, "测试用例");
             excel.InsertCell(1, 6, "预期输出");
             // Row 1 holds the headers, so data starts at row 2.
-            int count_a = 2;
+            int first_row = 2;
             StringBuilder outtmp = new StringBuilder();
             foreach (Tuple<string, string, TestCase> atest in testcases)
             {
-                int count_b = count_a;
+                int row = first_row;
                 foreach (var item in atest.Item3.Cases)
                 {
                     outtmp.Clear();
@@ -157,7 +156,7 @@ namespace Obnedor.AutoTest
                     {
                         outtmp.Append(kv.Key).Append(" = ").Append(kv.Value).Append("; ");
                     }
-                    excel.InsertCell(count_b++, 5, outtmp.ToString());
+                    excel.InsertCell(row++, 5, outtmp.ToString());
                 }
                 outtmp.Clear();
                 foreach (var expr in atest.Item3.Output)
@@ -166,18 +165,18 @@ namespace Obnedor.AutoTest
                     outtmp.Append("; ");
                 }
                 // Columns 1 to 4 and 6 are merged over every input row of this test case. With no
-                // inputs count_b - 1 is below count_a, and count_a still moves on by one row.
-                excel.MergeCell(count_a, 6, count_b - 1, 6);
-                excel.InsertCell(count_a, 6, outtmp.ToString());
-                excel.MergeCell(count_a, 4, count_b - 1, 4);
-                excel.InsertCell(count_a, 4, atest.Item3.Condition.ToString());
-                excel.MergeCell(count_a, 3, count_b - 1, 3);
-                excel.InsertCell(count_a, 3, atest.Item3.PCD.ToString());
-                excel.MergeCell(count_a, 2, count_b - 1, 2);
-                excel.InsertCell(count_a, 2, atest.Item2);
-                excel.MergeCell(count_a, 1, count_b - 1, 1);
-                excel.InsertCell(count_a, 1, atest.Item1);
-                count_a = Math.Max(count_a+1, count_b);
+                // inputs row - 1 is below first_row, and first_row still moves on by one row.
+                excel.MergeCell(first_row, 6, row - 1, 6);
+                excel.InsertCell(first_row, 6, outtmp.ToString());
+                excel.MergeCell(first_row, 4, row - 1, 4);
+                excel.InsertCell(first_row, 4, atest.Item3.Condition.ToString());
+                excel.MergeCell(first_row, 3, row - 1, 3);
+                excel.InsertCell(first_row, 3, atest.Item3.PCD.ToString());
+                excel.MergeCell(first_row, 2, row - 1, 2);
+                excel.InsertCell(first_row, 2, atest.Item2);
+                excel.MergeCell(first_row, 1, row - 1, 1);
+                excel.InsertCell(first_row, 1, atest.Item1);
+                first_row = Math.Max(first_row+1, row);
             }
         }
 
@@ -190,48 +189,48 @@ namespace Obnedor.AutoTest
             string last_module = "";
             // Starts at -1 so that the first module header, after += 2, lands on row 1. Every new
             // module leaves one blank row before its header.
-            int count_a = -1;
-            int count_t = 0;
-            int count_tt = -1;
+            int row = -1;
+            int case_index = 0;
+            int header_row = -1;
             foreach (Tuple<string, string, TestCase> atest in testcases)
             {
                 string cond="";
                 string pcd="";
                 if (atest.Item1!=last_module)
                 {
-                    count_a += 2;
-                    excel.InsertCell(count_a, 1, atest.Item1,45);
-                    excel.InsertCell(count_a, 2, atest.Item2, 45);
+                    row += 2;
+                    excel.InsertCell(row, 1, atest.Item1,45);
+                    excel.InsertCell(row, 2, atest.Item2, 45);
                     last_module = atest.Item1;
                 }
-                count_a++;
-                int count_b = 3;
+                row++;
+                int column = 3;
                 // Even-numbered cases open a pair: they write the header row and set cond and pcd,
                 // and their rows get Result "T". Odd cases leave cond and pcd empty, step back one
                 // row to join the block above, and get "F". This only works if every module has an
                 // even number of cases.
-                if (count_t%2==0) {
-                    count_tt = count_a;
-                    excel.InsertCell(count_a, 1, "PCD",35);
-                    excel.InsertCell(count_a, 2, "Condition",35);
+                if (case_index%2==0) {
+                    header_row = row;
+                    excel.InsertCell(row, 1, "PCD",35);
+                    excel.InsertCell(row, 2, "Condition",35);
                     // The header labels come from the first truth-table row, so an even case with
                     // an empty TruthTable throws here.
                     foreach (var aa in atest.Item3.TruthTable[0])
                     {
-                        excel.InsertCell(count_a, count_b, aa.Item1, 35);
-                        count_b++;
+                        excel.InsertCell(row, column, aa.Item1, 35);
+                        column++;
                     }
-                    excel.InsertCell(count_a, count_b, "Result", 35);
+                    excel.InsertCell(row, column, "Result", 35);
                     cond = atest.Item3.Condition.ToString();
                     pcd= atest.Item3.PCD.ToString();
                 }
-                if (count_t % 2 == 1) count_a--;
+                if (case_index % 2 == 1) row--;
                 for (int i = 0; i < atest.Item3.TruthTable.Count; i++)
                 {
-                    count_a++;
-                    count_b = 3;
-                    excel.InsertCell(count_a, 1, pcd);
-                    excel.InsertCell(count_a, 2, cond);
+                    row++;
+                    column = 3;
+                    excel.InsertCell(row, 1, pcd);
+                    excel.InsertCell(row, 2, cond);
                     foreach (var aa in atest.Item3.TruthTable[i])
                     {
                         // Items whose value is neither "0" nor "1", such as numeric results, are
@@ -239,21 +238,21 @@ namespace Obnedor.AutoTest
                         string celltmp="-1";
                         if (aa.Item2.ToString() == "0") celltmp = "F";
                         else if (aa.Item2.ToString() == "1") celltmp = "T";
-                        excel.InsertCell(count_a, count_b, celltmp);
-                        count_b++;
+                        excel.InsertCell(row, column, celltmp);
+                        column++;
                     }
-                    if (count_t % 2 == 0)  excel.InsertCell(count_a, count_b, "T");
-                    else if(count_t % 2 == 1) excel.InsertCell(count_a, count_b, "F");
+                    if (case_index % 2 == 0)  excel.InsertCell(row, column, "T");
+                    else if(case_index % 2 == 1) excel.InsertCell(row, column, "F");
                 }
-                if (count_t % 2 == 1)
+                if (case_index % 2 == 1)
                 {
                     // Once the odd case is done, the PCD and Condition cells are merged from the
                     // row after the header down to the last row of the pair, so one text spans
                     // both the T and F rows.
-                    excel.MergeCell(count_tt + 1, 1, count_a, 1);
-                    excel.MergeCell(count_tt + 1, 2, count_a, 2);
+                    excel.MergeCell(header_row + 1, 1, row, 1);
+                    excel.MergeCell(header_row + 1, 2, row, 2);
                 }
-                count_t++;
+                case_index++;
             }
         }
 
@@ -268,22 +267,22 @@ namespace Obnedor.AutoTest
                     {
                         // Two inputs count as duplicates when they hold the same keys with the
                         // same text values.
-                        bool iid = cases[i].Cases[j].Count == cases[i].Cases[k].Count;
+                        bool duplicate = cases[i].Cases[j].Count == cases[i].Cases[k].Count;
                         foreach (string str in cases[i].Cases[j].Keys)
                         {
                             if (cases[i].Cases[k].ContainsKey(str) && cases[i].Cases[k].Count > 0)
                             {
                                 if (cases[i].Cases[j][str].ToString() != cases[i].Cases[k][str].ToString())
                                 {
-                                    iid = false;
+                                    duplicate = false;
                                 }
                             }
                             else
                             {
-                                iid = false;
+                                duplicate = false;
                             }
                         }
-                        if (iid)
+                        if (duplicate)
                         {
                             cases[i].Cases.RemoveAt(k);
                             // Stay on the same k after removal so the entry that shifted into its
@@ -437,11 +436,11 @@ namespace Obnedor.AutoTest
                     }
                     return new KeyValuePair<string, object>(element.ToString(), "0");
                 case "ConstExpr":
-                    if (element.ToString().ToString().ToLower() == "true")
+                    if (element.ToString().ToLower() == "true")
                     {
                         return new KeyValuePair<string, object>(element.ToString(), "1");
                     }
-                    if (element.ToString().ToString().ToLower() == "false")
+                    if (element.ToString().ToLower() == "false")
                     {
                         return new KeyValuePair<string, object>(element.ToString(), "0");
                     }

@@ -32,16 +32,15 @@ namespace Obnedor.AutoTest
         /// </summary>
         public static bool Solve(ExprElement expr, ref Dictionary<string, object> testCase)
         {
-            ExprElement newExpr = new ExprElement();
-            // The new ExprElement is discarded here; newExpr starts as the caller's expression,
-            // and extendExpr only wraps it in new AND nodes.
-            newExpr = expr;
+            // newExpr starts as the caller's expression, and extendExpr only wraps it in new AND
+            // nodes.
+            ExprElement newExpr = expr;
             // Must run before conversion so that the exclusions and ranges are part of the single
             // formula handed to the solver.
             extendExpr(expr, ref newExpr);
             // The top level is converted in boolean mode, so a bare variable becomes a boolean
             // constant and a numeric constant becomes a boolean via Convert.ToBoolean.
-            BoolExpr e = (BoolExpr)ToBoolExpr(newExpr, true);
+            BoolExpr e = (BoolExpr)ToZ3Expr(newExpr, true);
 
 
             if (e == null) return false;
@@ -63,13 +62,13 @@ namespace Obnedor.AutoTest
         /// Returns null for unhandled operators, and the logical operators drop a null side instead
         /// of failing.
         /// </summary>
-        private static Expr ToBoolExpr(ExprElement expr, bool is_bool = true)
+        private static Expr ToZ3Expr(ExprElement expr, bool is_bool = true)
         {
             var real = CONTEXT.MkRealSort();
 
             if (expr is BracketExpr)
             {
-                return ToBoolExpr(((BracketExpr)expr).Operand, is_bool);
+                return ToZ3Expr(((BracketExpr)expr).Operand, is_bool);
             }
 
             if (expr is ConstExpr)
@@ -105,8 +104,8 @@ namespace Obnedor.AutoTest
                 switch (exp.Operator)
                 {
                     case OperatorType.logical_or:
-                        operand[0] = ToBoolExpr(exp.GetOperand(0), true);
-                        operand[1] = ToBoolExpr(exp.GetOperand(1), true);
+                        operand[0] = ToZ3Expr(exp.GetOperand(0), true);
+                        operand[1] = ToZ3Expr(exp.GetOperand(1), true);
 
                         // With both sides null the whole disjunction is dropped; with one null,
                         // only the other side is kept.
@@ -120,8 +119,8 @@ namespace Obnedor.AutoTest
                             return operand[0];
                         return CONTEXT.MkOr((BoolExpr)operand[0], (BoolExpr)operand[1]);
                     case OperatorType.logical_and:
-                        operand[0] = ToBoolExpr(exp.GetOperand(0), true);
-                        operand[1] = ToBoolExpr(exp.GetOperand(1), true);
+                        operand[0] = ToZ3Expr(exp.GetOperand(0), true);
+                        operand[1] = ToZ3Expr(exp.GetOperand(1), true);
 
                         if (operand[0] == null && operand[1] == null)
                         {
@@ -133,7 +132,7 @@ namespace Obnedor.AutoTest
                             return operand[0];
                         return CONTEXT.MkAnd((BoolExpr)operand[0], (BoolExpr)operand[1]);
                     case OperatorType.Logical_neg:
-                        operand[0] = ToBoolExpr(exp.GetOperand(0), true);
+                        operand[0] = ToZ3Expr(exp.GetOperand(0), true);
 
                         if (operand[0] == null)
                         {
@@ -141,39 +140,40 @@ namespace Obnedor.AutoTest
                         }
                         return CONTEXT.MkNot((BoolExpr)operand[0]);
                     case OperatorType.EQ:
-                        operand[0] = ToBoolExpr(exp.GetOperand(0), false);
-                        operand[1] = ToBoolExpr(exp.GetOperand(1), false);
+                        operand[0] = ToZ3Expr(exp.GetOperand(0), false);
+                        operand[1] = ToZ3Expr(exp.GetOperand(1), false);
 
                         // A first numeric pass detects boolean operands, for example a variable
                         // typed _bool in the data dictionary. The operands are then rebuilt in
                         // boolean mode so that both sides of MkEq share a sort.
                         if (operand[0] is BoolExpr || operand[1] is BoolExpr)
                         {
-                            operand[0] = ToBoolExpr(exp.GetOperand(0), true);
-                            operand[1] = ToBoolExpr(exp.GetOperand(1), true);
+                            operand[0] = ToZ3Expr(exp.GetOperand(0), true);
+                            operand[1] = ToZ3Expr(exp.GetOperand(1), true);
 
                             if (operand[0] == null || operand[1] == null)
                             {
                                 return null;
                             }
 
-                            // These are reference comparisons against freshly built expressions.
-                            if (operand[0] == (Expr)CONTEXT.MkReal(0))
+                            // Z3's == compares terms, so a real 0 or 1, such as a numeric
+                            // constant from settings.constVar, becomes false or true.
+                            if (operand[0] == CONTEXT.MkReal(0))
                             {
-                                operand[0] = CONTEXT.MkBool(Convert.ToBoolean("false"));
+                                operand[0] = CONTEXT.MkBool(false);
                             }
-                            else if (operand[1] == (Expr)CONTEXT.MkReal(0))
+                            else if (operand[1] == CONTEXT.MkReal(0))
                             {
-                                operand[1] = CONTEXT.MkBool(Convert.ToBoolean("false"));
+                                operand[1] = CONTEXT.MkBool(false);
                             }
 
-                            if (operand[0] == (Expr)CONTEXT.MkReal(1))
+                            if (operand[0] == CONTEXT.MkReal(1))
                             {
-                                operand[0] = CONTEXT.MkBool(Convert.ToBoolean("true"));
+                                operand[0] = CONTEXT.MkBool(true);
                             }
-                            else if (operand[1] == (Expr)CONTEXT.MkReal(1))
+                            else if (operand[1] == CONTEXT.MkReal(1))
                             {
-                                operand[1] = CONTEXT.MkBool(Convert.ToBoolean("true"));
+                                operand[1] = CONTEXT.MkBool(true);
                             }
 
 
@@ -184,13 +184,13 @@ namespace Obnedor.AutoTest
                             return CONTEXT.MkEq((ArithExpr)operand[0], (ArithExpr)operand[1]);
                         }
                     case OperatorType.NE:
-                        operand[0] = ToBoolExpr(exp.GetOperand(0), false);
-                        operand[1] = ToBoolExpr(exp.GetOperand(1), false);
+                        operand[0] = ToZ3Expr(exp.GetOperand(0), false);
+                        operand[1] = ToZ3Expr(exp.GetOperand(1), false);
 
                         if (operand[0] is BoolExpr || operand[1] is BoolExpr)
                         {
-                            operand[0] = ToBoolExpr(exp.GetOperand(0), true);
-                            operand[1] = ToBoolExpr(exp.GetOperand(1), true);
+                            operand[0] = ToZ3Expr(exp.GetOperand(0), true);
+                            operand[1] = ToZ3Expr(exp.GetOperand(1), true);
 
                             if (operand[0] == null || operand[1] == null)
                             {
@@ -205,38 +205,38 @@ namespace Obnedor.AutoTest
                         }
 
                     case OperatorType.LT:
-                        operand[0] = ToBoolExpr(exp.GetOperand(0), false);
-                        operand[1] = ToBoolExpr(exp.GetOperand(1), false);
+                        operand[0] = ToZ3Expr(exp.GetOperand(0), false);
+                        operand[1] = ToZ3Expr(exp.GetOperand(1), false);
 
                         return CONTEXT.MkLt((ArithExpr)operand[0], (ArithExpr)operand[1]);
                     case OperatorType.LE:
-                        operand[0] = ToBoolExpr(exp.GetOperand(0), false);
-                        operand[1] = ToBoolExpr(exp.GetOperand(1), false);
+                        operand[0] = ToZ3Expr(exp.GetOperand(0), false);
+                        operand[1] = ToZ3Expr(exp.GetOperand(1), false);
 
                         return CONTEXT.MkLe((ArithExpr)operand[0], (ArithExpr)operand[1]);
                     case OperatorType.GT:
-                        operand[0] = ToBoolExpr(exp.GetOperand(0), false);
-                        operand[1] = ToBoolExpr(exp.GetOperand(1), false);
+                        operand[0] = ToZ3Expr(exp.GetOperand(0), false);
+                        operand[1] = ToZ3Expr(exp.GetOperand(1), false);
 
                         return CONTEXT.MkGt((ArithExpr)operand[0], (ArithExpr)operand[1]);
                     case OperatorType.GE:
-                        operand[0] = ToBoolExpr(exp.GetOperand(0), false);
-                        operand[1] = ToBoolExpr(exp.GetOperand(1), false);
+                        operand[0] = ToZ3Expr(exp.GetOperand(0), false);
+                        operand[1] = ToZ3Expr(exp.GetOperand(1), false);
 
                         return CONTEXT.MkGe((ArithExpr)operand[0], (ArithExpr)operand[1]);
                     case OperatorType.Mul:
-                        operand[0] = ToBoolExpr(exp.GetOperand(0), false);
-                        operand[1] = ToBoolExpr(exp.GetOperand(1), false);
+                        operand[0] = ToZ3Expr(exp.GetOperand(0), false);
+                        operand[1] = ToZ3Expr(exp.GetOperand(1), false);
 
                         return CONTEXT.MkMul((ArithExpr)operand[0], (ArithExpr)operand[1]);
                     case OperatorType.Div:
-                        operand[0] = ToBoolExpr(exp.GetOperand(0), false);
-                        operand[1] = ToBoolExpr(exp.GetOperand(1), false);
+                        operand[0] = ToZ3Expr(exp.GetOperand(0), false);
+                        operand[1] = ToZ3Expr(exp.GetOperand(1), false);
 
                         return CONTEXT.MkDiv((ArithExpr)operand[0], (ArithExpr)operand[1]);
                     case OperatorType.Mod:
-                        operand[0] = ToBoolExpr(exp.GetOperand(0), false);
-                        operand[1] = ToBoolExpr(exp.GetOperand(1), false);
+                        operand[0] = ToZ3Expr(exp.GetOperand(0), false);
+                        operand[1] = ToZ3Expr(exp.GetOperand(1), false);
 
                         // Operands are real-sorted, so they are floored to integers for the modulo
                         // and the result is made real again.
@@ -249,18 +249,18 @@ namespace Obnedor.AutoTest
                             return CONTEXT.MkReal(exp.ToString());
                         }
 
-                        operand[0] = ToBoolExpr(exp.GetOperand(0), false);
-                        operand[1] = ToBoolExpr(exp.GetOperand(1), false);
+                        operand[0] = ToZ3Expr(exp.GetOperand(0), false);
+                        operand[1] = ToZ3Expr(exp.GetOperand(1), false);
 
                         return CONTEXT.MkAdd((ArithExpr)operand[0], (ArithExpr)operand[1]);
                     case OperatorType.Sub:
                         if (exp.Count == 1)
                         {
-                            return CONTEXT.MkUnaryMinus((ArithExpr)ToBoolExpr(exp.GetOperand(0), false));
+                            return CONTEXT.MkUnaryMinus((ArithExpr)ToZ3Expr(exp.GetOperand(0), false));
                         }
 
-                        operand[0] = ToBoolExpr(exp.GetOperand(0), false);
-                        operand[1] = ToBoolExpr(exp.GetOperand(1), false);
+                        operand[0] = ToZ3Expr(exp.GetOperand(0), false);
+                        operand[1] = ToZ3Expr(exp.GetOperand(1), false);
 
                         return CONTEXT.MkSub((ArithExpr)operand[0], (ArithExpr)operand[1]);
                     default:
@@ -287,7 +287,7 @@ namespace Obnedor.AutoTest
             }
             else
             {
-                DataItem data = new DataItem();
+                DataItem data;
                 if (Form1.CompleteModel.DataDictionary.ContainsKey(expr.ToString()))
                 {
                     data = Form1.CompleteModel.DataDictionary[expr.ToString()];
