@@ -28,7 +28,7 @@ namespace Obnedor.Analysis
                     foreach (List<string> pair in block.Value[j].get_defuse())
                     {
                         //add in-link
-                        if (!graph.ContainVertice(pair[0]))
+                        if (!graph.ContainsVertex(pair[0]))
                             graph.AddVertex(pair[0]);
 
                         graph.AddEdge(pair[0], vertex, pair[1]);

@@ -87,7 +87,7 @@ namespace Obnedor.Utility
         /// <summary>
         /// 判断图中是否包含该点
         /// </summary>
-        public bool ContainVertice(VertexType v)
+        public bool ContainsVertex(VertexType v)
         {
             if (v == null)
             {

@@ -16,8 +16,7 @@ namespace Obnedor.Utility
         /// </summary>
         public static void writeFunctionJs(string path, System.Data.DataTable dt)
         {           
-            string str = string.Empty;
-            str = @"<style>
+            string str = @"<style>
 	                    /*细边框样式*/
 	                    table{border-collapse:collapse;word-wrap: break-word;word-break: break-all;} 
 	                    table,th,td{border:1px solid #ccc;padding:5px 10px;} 
@@ -88,27 +87,25 @@ namespace Obnedor.Utility
             List<edgeData> edges = new List<edgeData>();
             foreach (var v in graph.Vertices)
             {
-                nodeData tmp = new nodeData(v);
-                nodes.Add(tmp);
+                nodes.Add(new nodeData(v));
                 foreach (var item in graph.GetEdges(v))
                 {
-                    string tivalue = "";
+                    string label = "";
                     // The edge's condition parts are joined with '^' and null parts are skipped,
                     // so a trailing '^' can appear only from the join and is trimmed.
                     foreach (var it in item.Value)
                         if(it != null)
-                        tivalue +=it.ToString() + "^";
-                    tivalue = tivalue.TrimEnd(new char[] { '^' });
+                        label +=it.ToString() + "^";
+                    label = label.TrimEnd(new char[] { '^' });
                     // Edge labels are capped for display. For example, a 25-character condition
                     // becomes its first 20 characters followed by "..".
-                    if(tivalue.Length >20)
-                        tivalue = tivalue.Substring(0, 20) + "..";
-                    edgeData tmp2 = new edgeData(v, item.Key,tivalue);               
-                    edges.Add(tmp2);
+                    if(label.Length >20)
+                        label = label.Substring(0, 20) + "..";
+                    edges.Add(new edgeData(v, item.Key,label));
                 }
             }
-            nodestring = SerializeJSon(nodes);
-            edgestring = SerializeJSon(edges);
+            nodestring = SerializeJson(nodes);
+            edgestring = SerializeJson(edges);
             
             string html = string.Empty;
             html += @"<!doctype html><html lang=""en""><head><meta charset = ""utf-8"">";
@@ -167,7 +164,7 @@ namespace Obnedor.Utility
         /// Serializes with the data contract of T, so only [DataMember] properties appear in the
         /// output, and the JSON keys are the property names as written.
         /// </summary>
-        public static string SerializeJSon<T>(T t)
+        public static string SerializeJson<T>(T t)
         {
             MemoryStream ms = new MemoryStream();
             DataContractJsonSerializer ds = new DataContractJsonSerializer(typeof(T));

@@ -5,16 +5,16 @@ namespace Obnedor.Utility
 {
     class ModeOfModule
     {
-        //存储key是模块，vlaue是模式
-        private Dictionary<string, List<string>> _modeToModule = new Dictionary<string, List<string>>();
+        //存储key是模块，value是模式
+        private Dictionary<string, List<string>> _moduleToModes = new Dictionary<string, List<string>>();
 
 
 
-        public Dictionary<string, List<string>> ModeToModule 
+        public Dictionary<string, List<string>> ModuleToModes 
         {
             get
             { 
-                return _modeToModule;
+                return _moduleToModes;
             }
         }
 
@@ -37,9 +37,9 @@ namespace Obnedor.Utility
                 }
                 // Dictionary.Add throws if two modules share a RawName, or if this method is run a
                 // second time on the same instance.
-                _modeToModule.Add(model.Modules[j].RawName, modenames);
+                _moduleToModes.Add(model.Modules[j].RawName, modenames);
             }
-            return _modeToModule;
+            return _moduleToModes;
         
         }
     }

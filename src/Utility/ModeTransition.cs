@@ -126,10 +126,9 @@ namespace Obnedor.Utility
             foreach (var kv in _modeToMode)
             {
                 string mode1 = kv.Key;
-                Dictionary<string, ExprElement> modeNameAndCondition = new Dictionary<string, ExprElement>();
-                modeNameAndCondition = kv.Value;
+                Dictionary<string, ExprElement> modeNameAndCondition = kv.Value;
 
-                List<Tuple<string, string, ExprElement>> conditions = conbineConditions(modeNameAndCondition);
+                List<Tuple<string, string, ExprElement>> conditions = combineConditions(modeNameAndCondition);
                 for (int i = 0; i < conditions.Count; i++)
                 {
                     Tuple<string, Tuple<string, string, ExprElement>> tup = new Tuple<string, Tuple<string, string, ExprElement>>(mode1, conditions[i]);
@@ -244,7 +243,7 @@ namespace Obnedor.Utility
         /// <summary>
         /// Traverse conditions by one
         /// </summary>
-        public List<Tuple<string , string ,ExprElement>> conbineConditions(Dictionary<string , ExprElement> modeNameAndConditions)
+        public List<Tuple<string , string ,ExprElement>> combineConditions(Dictionary<string , ExprElement> modeNameAndConditions)
         {
             List<Tuple<string , string ,ExprElement>> modeAndCondition = new List<Tuple<string, string, ExprElement>>();
 
@@ -254,8 +253,7 @@ namespace Obnedor.Utility
 
             foreach (var info in modeNameAndConditions)
             {
-                Tuple<string, ExprElement> tt = new Tuple<string, ExprElement>(info.Key , info.Value);
-                modeinfo.Add(tt);
+                modeinfo.Add(new Tuple<string, ExprElement>(info.Key , info.Value));
             }
 
             //开始遍历
@@ -263,27 +261,23 @@ namespace Obnedor.Utility
             for (int i = 0; i < modeinfo.Count; i++)
             { 
                 //每一个循环应该与其他的条件都循环一遍,方便逻辑与起来．
-                string temp1 = modeinfo[i].Item1;
+                string target1 = modeinfo[i].Item1;
 
-                ExprElement tempcondition = modeinfo[i].Item2;
+                ExprElement condition1 = modeinfo[i].Item2;
                 
                 // Starting at j = i and skipping i == j means each pair is produced once, in
                 // dictionary order.
                 for (int j = i; j < modeinfo.Count; j++)
                 {
-                    string temp2 = modeinfo[j].Item1;
+                    string target2 = modeinfo[j].Item1;
                     if (i != j)
                     {
-                        BracketExpr be = new BracketExpr();
-                        be.Operand = modeinfo[j].Item2;
-
-                        // The BracketExpr wraps the second condition, but its Operand is used
-                        // directly, so no brackets are added to the expression.
-                        ExprElement and = new PolymericExpr(OperatorType.logical_and, tempcondition, be.Operand);
+                        // The second condition is joined as it is, with no brackets added.
+                        ExprElement and = new PolymericExpr(OperatorType.logical_and, condition1, modeinfo[j].Item2);
 
                         //能进入这个循环的情况下,只剩下逻辑与链接了
                         Tuple<string, string,ExprElement> temp = new Tuple<string, string, ExprElement>
-                            (temp1, temp2, and);
+                            (target1, target2, and);
                              
                         modeAndCondition.Add(temp);
                     }
