@@ -81,15 +81,14 @@ namespace Obnedor.Simulation
             }
 
             // Ten outer steps. Each step is one call to run, which stays in one mode until a
-            // transition fires, so each step can cover many body passes. This local is separate
-            // from the field totalperiod, which counts 5 ms ticks.
-            int totalperiod = 10;
-            List<Tuple<KeyValuePair<string, object>, string, string, int, int, int>>[] recordvalues = new List<Tuple<KeyValuePair<string, object>, string, string, int, int, int>>[totalperiod];
+            // transition fires, so each step can cover many body passes.
+            int steps = 10;
+            List<Tuple<KeyValuePair<string, object>, string, string, int, int, int>>[] recordvalues = new List<Tuple<KeyValuePair<string, object>, string, string, int, int, int>>[steps];
 
             // The first listed mode is the start mode. Each run reads currentMode as updated by
             // the previous run's transition.
             currentMode = model.Modes[0];
-            for (int n = 0; n < totalperiod; n++)
+            for (int n = 0; n < steps; n++)
             {
                 List<Tuple<KeyValuePair<string, object>, string,string, int, int, int>> record_n = new List<Tuple<KeyValuePair<string, object>, string, string, int, int, int>>();
                 List<Tuple<KeyValuePair<string, object>, string,string, int, int, int>> simple_record_n = new List<Tuple<KeyValuePair<string, object>, string, string, int, int, int>>();
@@ -188,8 +187,7 @@ namespace Obnedor.Simulation
 
         public void OutPortValueCsv(int periodCount, bool portExcelVarName, string filepath = null)
         {
-            string filePath;
-            filePath = Environment.CurrentDirectory + "\\portValue.csv";
+            string filePath = Environment.CurrentDirectory + "\\portValue.csv";
             // The first call deletes and recreates the file and writes only the header, then
             // returns. That call writes no data row for its period.
             if (isFirstOpenExcel)
@@ -219,8 +217,7 @@ namespace Obnedor.Simulation
         }
         public void OutPortValue(int periodCount,bool portExcelVarName,string filepath = null)
         {
-            string filePath;
-            filePath = Environment.CurrentDirectory + "\\portValue.xlsx";
+            string filePath = Environment.CurrentDirectory + "\\portValue.xlsx";
             if (isFirstOpenExcel)
             {
                 if (File.Exists(filePath))
@@ -585,13 +582,12 @@ namespace Obnedor.Simulation
             {
                 String lvalue = element.Lvalue.ToString();
                 KeyValuePair<string, object> res = recursion(element.Rvalue, period, ref recordvalues, ref simple_recordvalues);
-                Tuple<KeyValuePair<string, object>, string, string, int, int, int> record = new Tuple<KeyValuePair<string, object>, string, string, int, int, int>(res, currentMode.ID, currentModuleName, period, modePeriod, totalperiod);
                 // Values are stored as text whatever their type. An unknown left-hand name throws
                 // KeyNotFoundException.
                 datadictionary[lvalue].CurrentValue = System.Convert.ToString(res.Value);
                 // The record key is the assignment text "lvalue=rvalue", paired with the value
                 // assigned.
-                record = new Tuple<KeyValuePair<string, object>, string, string, int, int, int>(new KeyValuePair<string, object>(element.Lvalue.ToString() + "=" + element.Rvalue.ToString(), res.Value), currentMode.ID, currentModuleName, period, modePeriod, totalperiod);
+                Tuple<KeyValuePair<string, object>, string, string, int, int, int> record = new Tuple<KeyValuePair<string, object>, string, string, int, int, int>(new KeyValuePair<string, object>(element.Lvalue.ToString() + "=" + element.Rvalue.ToString(), res.Value), currentMode.ID, currentModuleName, period, modePeriod, totalperiod);
                 recordvalues.Add(record);
                 simple_recordvalues.Add(record);
             }
@@ -641,11 +637,11 @@ namespace Obnedor.Simulation
             calledFuncPara = calledFuncPara.TrimStart(new char[] { '(' });
             calledFuncPara = calledFuncPara.TrimEnd(new char[] { ')' });
 
-            NameChangeTranverse(calledFuncPara, cM.Precondition);
-            NameChangeTranverse(calledFuncPara, cM.Body);
+            NameChangeTraverse(calledFuncPara, cM.Precondition);
+            NameChangeTraverse(calledFuncPara, cM.Body);
         }
 
-        public void NameChangeTranverse(string calledFuncPara, CFG.CFGElement element)
+        public void NameChangeTraverse(string calledFuncPara, CFG.CFGElement element)
         {
 
             string eType = element.GetType().Name;
@@ -654,27 +650,27 @@ namespace Obnedor.Simulation
             {
                 for (int i = 0; i < element.Count; i++)
                 {
-                    NameChangeTranverse(calledFuncPara, element.GetStmt(i));
+                    NameChangeTraverse(calledFuncPara, element.GetStmt(i));
                 }
             }
             else if (eType == "SkipStmt") { }
-            else if (element.GetType().Name == "AssignStmt")
+            else if (eType == "AssignStmt")
             {
-                NameChangeTranverse(calledFuncPara, element.Lvalue);
-                NameChangeTranverse(calledFuncPara, element.Rvalue);
+                NameChangeTraverse(calledFuncPara, element.Lvalue);
+                NameChangeTraverse(calledFuncPara, element.Rvalue);
             }
             else if (eType == "ChoiceStmt")
             {
-                NameChangeTranverse(calledFuncPara, element.Condition);
-                NameChangeTranverse(calledFuncPara, element.TrueBlock);
+                NameChangeTraverse(calledFuncPara, element.Condition);
+                NameChangeTraverse(calledFuncPara, element.TrueBlock);
                 if (element.FalseBlock != null)
                 {
-                    NameChangeTranverse(calledFuncPara, element.FalseBlock);
+                    NameChangeTraverse(calledFuncPara, element.FalseBlock);
                 }
             }
         }
 
-        public void NameChangeTranverse(string calledFuncPara, ExprElement element)
+        public void NameChangeTraverse(string calledFuncPara, ExprElement element)
         {
             string eType = element.GetType().Name;
 
@@ -695,22 +691,22 @@ namespace Obnedor.Simulation
                         }
                     }
                     break;
-                case "BracketExpr": NameChangeTranverse(calledFuncPara, element.Operand); break;
+                case "BracketExpr": NameChangeTraverse(calledFuncPara, element.Operand); break;
                 case "TimeExpr": NameChangeTimeExpr(calledFuncPara, (TimeExpr)element); break;
                 case "FindExpr":
                     {
                         for (int i = 0; i < element.Count; i++)
                         {
-                            NameChangeTranverse(calledFuncPara, element.GetOperand(i));
+                            NameChangeTraverse(calledFuncPara, element.GetOperand(i));
                         }
                     }
                     break;
-                case "GetExpr": NameChangeTranverse(calledFuncPara, element.Operand); break;
+                case "GetExpr": NameChangeTraverse(calledFuncPara, element.Operand); break;
                 case "MathExpr":
                     {
                         for (int i = 0; i < element.Count; i++)
                         {
-                            NameChangeTranverse(calledFuncPara, element.GetOperand(i));
+                            NameChangeTraverse(calledFuncPara, element.GetOperand(i));
                         }
                     }
                     break;
@@ -722,13 +718,13 @@ namespace Obnedor.Simulation
         {
             foreach (ExprElement operand in element.Operands)
             {
-                NameChangeTranverse(calledFuncPara, operand);
+                NameChangeTraverse(calledFuncPara, operand);
             }
         }
 
         public void NameChangeTimeExpr(string calledFuncPara, TimeExpr element)
         {
-            NameChangeTranverse(calledFuncPara, element.Condition);
+            NameChangeTraverse(calledFuncPara, element.Condition);
         }
         #endregion
         /// <summary>
@@ -820,7 +816,6 @@ namespace Obnedor.Simulation
                     List<double> list1 = new List<double>();
                     KeyValuePair<string, object> kv = findInput[0];
                     String X_name = kv.Key;
-                    kv = findInput[0];
                     double X_val = System.Convert.ToDouble(kv.Value);
                     EnumerableRowCollection<DataRow> query = table.AsEnumerable();
                     double X_min = -1, X_max = -1;
@@ -923,17 +918,10 @@ namespace Obnedor.Simulation
                     }
                     double Output_1_Y_1_1_val = 0, Output_1_Y_1_2_val = 0, Output_1_Y_2_1_val = 0, Output_1_Y_2_2_val = 0;
                     double Y11 = -1, Y12 = -1, Y21 = -1, Y22 = -1;
-                    try
-                    {
-                        Y11 = (from t in list1_kv_list2[X_min] where t <= Y_val select t).Count() > 0 ? list1_kv_list2[X_min].Where(t => t <= Y_val).Max() : -1;
-                        Y12 = (from t in list1_kv_list2[X_min] where t > Y_val select t).Count() > 0 ? list1_kv_list2[X_min].Where(t => t > Y_val).Min() : -1;
-                        Y21 = (from t in list1_kv_list2[X_max] where t <= Y_val select t).Count() > 0 ? list1_kv_list2[X_max].Where(t => t <= Y_val).Max() : -1;
-                        Y22 = (from t in list1_kv_list2[X_max] where t > Y_val select t).Count() > 0 ? list1_kv_list2[X_max].Where(t => t > Y_val).Min() : -1;
-                    }
-                    catch (Exception err)
-                    {
-                        throw err;
-                    }
+                    Y11 = (from t in list1_kv_list2[X_min] where t <= Y_val select t).Count() > 0 ? list1_kv_list2[X_min].Where(t => t <= Y_val).Max() : -1;
+                    Y12 = (from t in list1_kv_list2[X_min] where t > Y_val select t).Count() > 0 ? list1_kv_list2[X_min].Where(t => t > Y_val).Min() : -1;
+                    Y21 = (from t in list1_kv_list2[X_max] where t <= Y_val select t).Count() > 0 ? list1_kv_list2[X_max].Where(t => t <= Y_val).Max() : -1;
+                    Y22 = (from t in list1_kv_list2[X_max] where t > Y_val select t).Count() > 0 ? list1_kv_list2[X_max].Where(t => t > Y_val).Min() : -1;
                     //当查得要么在左右界，要么在上下界，要么在边至范围内时，分类讨论左右界值相同或上下界值相同
 
                     if (Y11 == -1)
