@@ -73,8 +73,8 @@ namespace Obnedor.Word2txt
         /// </summary>
         public static string getTargetTxt(string text,string target)
         {
-            int length = text.IndexOf(target);
-            string sub = text.Substring(length);
+            int start = text.IndexOf(target);
+            string sub = text.Substring(start);
             return sub.Substring(sub.IndexOf("{") + 1, sub.IndexOf("}") - sub.IndexOf("{") - 1);
         }
 

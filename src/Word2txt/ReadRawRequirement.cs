@@ -39,14 +39,13 @@ namespace Obnedor.Word2txt
                     // Tracked changes are accepted so the text read matches the final document.
                     // The document is not saved.
                     m_Doc.Content.Revisions.AcceptAll();
-                    int toatal = 0, currentPara = 0;
-                    toatal = m_Doc.Paragraphs.Count;
+                    int total = m_Doc.Paragraphs.Count, currentPara = 0;
                     foreach (Word.Paragraph item in m_Doc.Paragraphs)
                     {
                         currentPara++;
-                        // Progress is shown per paragraph. toatal is at least 1 inside the loop,
+                        // Progress is shown per paragraph. total is at least 1 inside the loop,
                         // so there is no division by zero.
-                        percent = Convert.ToDouble(currentPara) / Convert.ToDouble(toatal) * 100;
+                        percent = Convert.ToDouble(currentPara) / Convert.ToDouble(total) * 100;
                         mainForm.toolStripProgressBar2.Value = Convert.ToInt32(percent);
                         string paraStr = item.Range.Text;
 
@@ -134,8 +133,7 @@ namespace Obnedor.Word2txt
             XmlDocument xdoc = new XmlDocument();
             XmlElement xrequirement_map = xdoc.CreateElement("old_requirement_map");
             // All modules are placed under a single item element.
-            XmlElement xitem = null;
-            xitem = xdoc.CreateElement("item");
+            XmlElement xitem = xdoc.CreateElement("item");
             foreach (KeyValuePair<string, List<string>> item in module)
             {
                 XmlElement xdetail_items = xdoc.CreateElement("detail_items");

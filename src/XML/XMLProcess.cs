@@ -18,23 +18,23 @@ namespace Obnedor.XML
         /// index, because the inner loop walks them with one shared cursor. Item4 of the first
         /// tuple gives the period number and Item2 gives the mode id.
         /// </summary>
-        public void SaveRecord(List<Tuple<KeyValuePair<string, object>, string, string, int, int>>[] tmp)
+        public void SaveRecord(List<Tuple<KeyValuePair<string, object>, string, string, int, int>>[] records)
         {
 
             XmlDocument xdoc = new XmlDocument();
             XmlElement xperiods = xdoc.CreateElement("periods");
-            for (int i = 0; i < tmp.Count(); i++)
+            for (int i = 0; i < records.Count(); i++)
             {
                 XmlElement xperiod = xdoc.CreateElement("period");
-                xperiod.SetAttribute("period", Convert.ToString(tmp[i][0].Item4));
+                xperiod.SetAttribute("period", Convert.ToString(records[i][0].Item4));
                 XmlElement xmod_id = xdoc.CreateElement("mode_id");
-                xmod_id.InnerText = Convert.ToString(tmp[i][0].Item2);
+                xmod_id.InnerText = Convert.ToString(records[i][0].Item2);
                 xperiod.AppendChild(xmod_id);
                 int tmpcounter = 0;
                 // Mode periods run from 0 up to the last tuple's Item5, so the list's order sets
                 // the count. If a j has no tuples, an empty Exprs element is still written. An
                 // empty list throws here.
-                for (int j = 0; j <= tmp[i][tmp[i].Count - 1].Item5; j++)
+                for (int j = 0; j <= records[i][records[i].Count - 1].Item5; j++)
                 {
                     XmlElement xmod_prd = xdoc.CreateElement("mode_period");
                     xmod_prd.InnerText = Convert.ToString(j);
@@ -43,19 +43,19 @@ namespace Obnedor.XML
                     // The cursor is not reset between mode periods. With Item5 values 0,0,1 this
                     // gives two elements under period 0 and one under period 1. An out-of-order
                     // tuple stops the walk, and later ones are dropped.
-                    for (; tmpcounter < tmp[i].Count && tmp[i][tmpcounter].Item5 == j; tmpcounter++)
+                    for (; tmpcounter < records[i].Count && records[i][tmpcounter].Item5 == j; tmpcounter++)
                     {
                         XmlElement xelement = xdoc.CreateElement("ExprElement");
                         XmlElement xmod = xdoc.CreateElement("module_name");
-                        xmod.InnerText = Convert.ToString(tmp[i][tmpcounter].Item3);
-                        XmlElement xstype = xdoc.CreateElement("Expr_name");
-                        xstype.InnerText = tmp[i][tmpcounter].Item1.Key;
-                        XmlElement xskind = xdoc.CreateElement("Expr_value");
-                        xskind.InnerText = Convert.ToString(tmp[i][tmpcounter].Item1.Value);
+                        xmod.InnerText = Convert.ToString(records[i][tmpcounter].Item3);
+                        XmlElement xname = xdoc.CreateElement("Expr_name");
+                        xname.InnerText = records[i][tmpcounter].Item1.Key;
+                        XmlElement xvalue = xdoc.CreateElement("Expr_value");
+                        xvalue.InnerText = Convert.ToString(records[i][tmpcounter].Item1.Value);
 
                         xelement.AppendChild(xmod);
-                        xelement.AppendChild(xstype);
-                        xelement.AppendChild(xskind);
+                        xelement.AppendChild(xname);
+                        xelement.AppendChild(xvalue);
                         xeps.AppendChild(xelement);
                     }
                     xperiod.AppendChild(xeps);
@@ -84,9 +84,9 @@ namespace Obnedor.XML
 
         /// <summary>
         /// Appends one period to the current Complex file. The list must not be empty, because
-        /// tmp[0] supplies the mode id.
+        /// records[0] supplies the mode id.
         /// </summary>
-        public void SaveSomeRecord(List<Tuple<KeyValuePair<string, object>, string, string, int, int, int>> tmp, int periodcount)
+        public void SaveSomeRecord(List<Tuple<KeyValuePair<string, object>, string, string, int, int, int>> records, int periodcount)
         {
             XmlDocument xdoc = new XmlDocument();
             if (periodcount % 100 == 0)
@@ -121,23 +121,23 @@ namespace Obnedor.XML
             XmlElement xperiod = xdoc.CreateElement("period");
             xperiod.SetAttribute("period", Convert.ToString(periodcount));
             XmlElement xmod_id = xdoc.CreateElement("mode_id");
-            xmod_id.InnerText = Convert.ToString(tmp[0].Item2);
+            xmod_id.InnerText = Convert.ToString(records[0].Item2);
             xperiod.AppendChild(xmod_id);
 
             XmlElement xeps = xdoc.CreateElement("Exprs");
-            for (int tmpcounter = 0; tmpcounter < tmp.Count; tmpcounter++)
+            for (int tmpcounter = 0; tmpcounter < records.Count; tmpcounter++)
             {
                 XmlElement xelement = xdoc.CreateElement("ExprElement");
                 XmlElement xmod = xdoc.CreateElement("module_name");
-                xmod.InnerText = Convert.ToString(tmp[tmpcounter].Item3);
-                XmlElement xstype = xdoc.CreateElement("Expr_name");
-                xstype.InnerText = tmp[tmpcounter].Item1.Key;
-                XmlElement xskind = xdoc.CreateElement("Expr_value");
-                xskind.InnerText = Convert.ToString(tmp[tmpcounter].Item1.Value);
+                xmod.InnerText = Convert.ToString(records[tmpcounter].Item3);
+                XmlElement xname = xdoc.CreateElement("Expr_name");
+                xname.InnerText = records[tmpcounter].Item1.Key;
+                XmlElement xvalue = xdoc.CreateElement("Expr_value");
+                xvalue.InnerText = Convert.ToString(records[tmpcounter].Item1.Value);
 
                 xelement.AppendChild(xmod);
-                xelement.AppendChild(xstype);
-                xelement.AppendChild(xskind);
+                xelement.AppendChild(xname);
+                xelement.AppendChild(xvalue);
                 xeps.AppendChild(xelement);
             }
             xperiod.AppendChild(xeps);
@@ -152,7 +152,7 @@ namespace Obnedor.XML
         /// Same layout and rollover as SaveSomeRecord, but written to the SimpleSimulationRecords
         /// files, with its own file number and first-call flag.
         /// </summary>
-        public void SaveSimpleRecord(List<Tuple<KeyValuePair<string, object>, string, string, int, int, int>> tmp, int periodcount)
+        public void SaveSimpleRecord(List<Tuple<KeyValuePair<string, object>, string, string, int, int, int>> records, int periodcount)
         {
             XmlDocument xdoc = new XmlDocument();
             if (periodcount % 100 == 0)
@@ -177,22 +177,22 @@ namespace Obnedor.XML
             XmlElement xperiod = xdoc.CreateElement("period");
             xperiod.SetAttribute("period", Convert.ToString(periodcount));
             XmlElement xmod_id = xdoc.CreateElement("mode_id");
-            xmod_id.InnerText = Convert.ToString(tmp[0].Item2);
+            xmod_id.InnerText = Convert.ToString(records[0].Item2);
             xperiod.AppendChild(xmod_id);
 
             XmlElement xeps = xdoc.CreateElement("Exprs");
-            for (int tmpcounter = 0; tmpcounter < tmp.Count; tmpcounter++)
+            for (int tmpcounter = 0; tmpcounter < records.Count; tmpcounter++)
             {
                 XmlElement xelement = xdoc.CreateElement("ExprElement");
                 XmlElement xmod = xdoc.CreateElement("module_name");
-                xmod.InnerText = Convert.ToString(tmp[tmpcounter].Item3);
-                XmlElement xstype = xdoc.CreateElement("Expr_name");
-                xstype.InnerText = tmp[tmpcounter].Item1.Key;
-                XmlElement xskind = xdoc.CreateElement("Expr_value");
-                xskind.InnerText = Convert.ToString(tmp[tmpcounter].Item1.Value);
+                xmod.InnerText = Convert.ToString(records[tmpcounter].Item3);
+                XmlElement xname = xdoc.CreateElement("Expr_name");
+                xname.InnerText = records[tmpcounter].Item1.Key;
+                XmlElement xvalue = xdoc.CreateElement("Expr_value");
+                xvalue.InnerText = Convert.ToString(records[tmpcounter].Item1.Value);
                 xelement.AppendChild(xmod);
-                xelement.AppendChild(xstype);
-                xelement.AppendChild(xskind);
+                xelement.AppendChild(xname);
+                xelement.AppendChild(xvalue);
                 xeps.AppendChild(xelement);
             }
             xperiod.AppendChild(xeps);
