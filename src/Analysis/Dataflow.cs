@@ -226,8 +226,8 @@ namespace Obnedor.Analysis
                     condition_list.Add(choicevariable);
                     int sum = 0;
 
-                    List<string> chavar = new List<string>();
-                    List<List<string>> chadef = new List<List<string>> { };
+                    List<string> condition_uses = new List<string>();
+                    List<List<string>> repeated_uses = new List<List<string>> { };
                     try
                     {
                         // Each condition operand is walked on its own. For its uses, the first
@@ -243,26 +243,26 @@ namespace Obnedor.Analysis
                             {
                                 //eliminate the repeated one
                                 string adduse = condition_defuse.get_defuse()[j][0];
-                                if (!chavar.Contains(adduse))
+                                if (!condition_uses.Contains(adduse))
                                 {
-                                    chavar.Add(adduse);
+                                    condition_uses.Add(adduse);
                                     // This tag marks condition uses, so the branch loops below
                                     // skip them when they append condition text.
                                     condition_defuse.get_defuse()[j][1] = "condition";
                                 }
                                 else
                                 {
-                                    chadef.Add(condition_defuse.get_defuse()[j]);
+                                    repeated_uses.Add(condition_defuse.get_defuse()[j]);
                                 }
                             }
-                            if (chadef.Count != 0)
+                            if (repeated_uses.Count != 0)
                             {
-                                // Removal runs backwards over chadef, which also keeps entries
-                                // from earlier operands; List.Remove drops the first equal
+                                // Removal runs backwards over repeated_uses, which also keeps
+                                // entries from earlier operands; List.Remove drops the first equal
                                 // reference and does nothing if absent.
-                                for (int i1 = chadef.Count; i1 > 0; i1--)
+                                for (int i1 = repeated_uses.Count; i1 > 0; i1--)
                                 {
-                                    condition_defuse.get_defuse().Remove(chadef[i1 - 1]);
+                                    condition_defuse.get_defuse().Remove(repeated_uses[i1 - 1]);
                                 }
                             }
                             // sum counts the condition uses kept after duplicates are removed. The
@@ -297,26 +297,26 @@ namespace Obnedor.Analysis
                                     if (def_use_pair[x].get_variable() == assignment1.get_variable())
                                     {
                                         int count1 = assignment1.get_defuse().Count;
-                                        int y2 = 0;
+                                        int labelled = 0;
                                         // Starts just before the trailing condition entries and
-                                        // walks backwards. Example: 7 entries with sum 2 gives z2
-                                        // = 4.
-                                        int z2 = def_use_pair[x].get_defuse().Count - 1 - sum;
-                                        while (y2 < count1 * condition_list.Count)
+                                        // walks backwards. Example: 7 entries with sum 2 gives
+                                        // entry = 4.
+                                        int entry = def_use_pair[x].get_defuse().Count - 1 - sum;
+                                        while (labelled < count1 * condition_list.Count)
                                         {
                                             for (int j = 0; j < condition_list.Count; j++)
                                             {
                                                 // Condition entries neither get text appended nor
-                                                // advance y2. If too few other entries remain, z2
-                                                // drops below zero and the indexing throws.
-                                                if (def_use_pair[x].get_defuse()[z2][1] != "condition")
+                                                // advance labelled. If too few other entries remain,
+                                                // entry drops below zero and the indexing throws.
+                                                if (def_use_pair[x].get_defuse()[entry][1] != "condition")
                                                 {
-                                                    List<string> appen = def_use_pair[x].get_defuse()[z2];
+                                                    List<string> use = def_use_pair[x].get_defuse()[entry];
                                                     // Appends each active condition text,
                                                     // space-separated, to the use's label. That label
                                                     // becomes the edge label in Graph_restore.
-                                                    appen[1] = appen[1] + condition_list[j] + " ";
-                                                    y2++;
+                                                    use[1] = use[1] + condition_list[j] + " ";
+                                                    labelled++;
                                                 }
                                                 else
                                                 {
@@ -324,7 +324,7 @@ namespace Obnedor.Analysis
                                                 }
 
                                             }
-                                            z2 = z2 - 1;
+                                            entry = entry - 1;
                                         }
                                         break;
 
@@ -347,17 +347,17 @@ namespace Obnedor.Analysis
                                         if (def_use_pair[x].get_variable() == assignment2.get_variable())
                                         {
                                             int count1 = assignment2.get_defuse().Count;
-                                            int y2 = 0;
-                                            int z2 = def_use_pair[x].get_defuse().Count - 1 - sum;
-                                            while (y2 < count1 * condition_list.Count)
+                                            int labelled = 0;
+                                            int entry = def_use_pair[x].get_defuse().Count - 1 - sum;
+                                            while (labelled < count1 * condition_list.Count)
                                             {
                                                 for (int j = 0; j < condition_list.Count; j++)
                                                 {
-                                                    if (def_use_pair[x].get_defuse()[z2][1] != "condition")
+                                                    if (def_use_pair[x].get_defuse()[entry][1] != "condition")
                                                     {
-                                                        List<string> appen = def_use_pair[x].get_defuse()[z2];
-                                                        appen[1] = appen[1] + condition_list[j] + " ";
-                                                        y2++;
+                                                        List<string> use = def_use_pair[x].get_defuse()[entry];
+                                                        use[1] = use[1] + condition_list[j] + " ";
+                                                        labelled++;
                                                     }
                                                     else
                                                     {
@@ -365,7 +365,7 @@ namespace Obnedor.Analysis
                                                     }
 
                                                 }
-                                                z2 = z2 - 1;
+                                                entry = entry - 1;
                                             }
                                             break;
 
