@@ -16,26 +16,26 @@ namespace Obnedor.Word2txt
         public static void ReadDataRangeFromTxt(string path)
         {
             // Only the first 10000 bytes are read. Any text beyond that never reaches the parser.
-            byte[] b = new byte[10000];
-            char[] cc = new char[10000];
-            FileStream fs1 = new FileStream(path, FileMode.Open);
+            byte[] bytes = new byte[10000];
+            char[] chars = new char[10000];
+            FileStream stream = new FileStream(path, FileMode.Open);
 
-            fs1.Seek(0, SeekOrigin.Begin);
-            fs1.Read(b, 0, 10000);
-            fs1.Close();
+            stream.Seek(0, SeekOrigin.Begin);
+            stream.Read(bytes, 0, bytes.Length);
+            stream.Close();
 
             // Decoded with the system ANSI code page. Unused chars stay as NUL, so the string is
             // always 10000 chars long.
-            Encoding.Default.GetDecoder().GetChars(b, 0, b.Length, cc, 0);
-            StringBuilder str1 = new StringBuilder();
-            str1.Append(cc);
-            string fsstr1 = str1.ToString();
+            Encoding.Default.GetDecoder().GetChars(bytes, 0, bytes.Length, chars, 0);
+            StringBuilder builder = new StringBuilder();
+            builder.Append(chars);
+            string text = builder.ToString();
 
             // Each section is the text between the first braces after its name. All three names
             // must appear, or getTargetTxt throws.
-            string constVarOnly = getTargetTxt(fsstr1, "ConstVar");
-            string varRange = getTargetTxt(fsstr1, "VarRange");
-            string unEqualVar = getTargetTxt(fsstr1, "unEqualVar");
+            string constVarOnly = getTargetTxt(text, "ConstVar");
+            string varRange = getTargetTxt(text, "VarRange");
+            string unEqualVar = getTargetTxt(text, "unEqualVar");
             //取出常量数据在此处理
             string[] constVarSplit = constVarOnly.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
             Dictionary<string, string> constVarDictionary = new Dictionary<string, string>();
