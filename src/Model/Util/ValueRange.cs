@@ -5,7 +5,7 @@ namespace Obnedor.Model.Util
 {
     /// <summary>
     /// ValueRange用于结构化统计回归测试中，指定的变量在某个特定场景下的取值情况
-    /// 这是一个抽象类型，具体使用应该派生出ValueRange_1和ValueRange_2
+    /// 这是一个抽象类型，具体使用应该派生出IntervalValueRange和EnumValueRange
     /// </summary>
     public abstract class ValueRange
     {
@@ -22,7 +22,7 @@ namespace Obnedor.Model.Util
     /// 表示的区间为左闭右开
     /// 例如：v:[1 2,5)
     /// </summary>
-    public class ValueRange_1 : ValueRange
+    public class IntervalValueRange : ValueRange
     {
         // 取值区间为[From,To），闭左开右。
         public int From { get; set; }
@@ -37,7 +37,7 @@ namespace Obnedor.Model.Util
     /// 这里不是变量连等的那种，是枚举符号，或者枚举数字
     /// 例如：v:{1,2,5}, v:{#OP,#CL},这里的#A代表枚举符号
     /// </summary>
-    public class ValueRange_2 : ValueRange
+    public class EnumValueRange : ValueRange
     {
         /// <summary>
         /// Setter replaces the list reference; null can be assigned.
