@@ -81,7 +81,7 @@ namespace Obnedor.Utility
         {
             List<string> vars = new List<string>();
             int UsedRowsCount = m_Sheet.UsedRange.Rows.Count;
-            Microsoft.Office.Interop.Excel.Range range;
+            Excel.Range range;
             for (Int32 i = 2; i <= UsedRowsCount; i++)
             {
                 range = (Excel.Range)m_Sheet.Cells[i, column];
