@@ -184,10 +184,10 @@ namespace Obnedor.Builder
         }
         /// <summary>
         /// 用于建立语句的树 Root语法树
-        /// model 建立的模型
+        /// tmp_model 建立的模型
         /// </summary>
         /// <param name="Root"></param>
-        /// <param name="model"></param>
+        /// <param name="tmp_model"></param>
         /// <returns></returns>
         public ObneDorElement recursion(IParseTree Root, ObneDorModel tmp_model)
         {
